@@ -1,0 +1,525 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using TouchPanel;
+using TPControls;
+using System.Threading;
+using TouchPanel.CommonData;
+using Util;
+
+using System.IO;
+
+namespace TPForms
+{
+	/// <summary>
+	/// Startup dialog that asks for the controller port, connects, and closes with OK only after a
+	/// successful connection.
+	/// </summary>
+	public class SearchForMGForm : System.Windows.Forms.Form
+	{
+        #region Singleton
+      //The singleton object.
+      private static SearchForMGForm m_Instance = null;
+      //A static object type that is used by C# class lock. Only for thread safty.
+      private static readonly object padlock = new object();
+
+      /// <summary>
+      /// The object instance of the class for its public interface
+      /// </summary>
+      public static SearchForMGForm Instance
+      {
+         get
+         {
+            lock(padlock)
+            {
+               if(m_Instance == null)
+               {
+                  m_Instance = new SearchForMGForm();
+               }
+               return m_Instance;
+            }
+         }
+      }
+      #endregion Singleton
+
+      private readonly TcpConnection m_MgTcpConnection;
+      protected readonly Log m_log;
+      protected readonly Localizer m_lcl;
+      private bool m_ConnectedToMg;
+      private bool m_TimeoutHappend;
+        private System.Windows.Forms.TextBox m_TextBox_PortNr;
+        private System.Windows.Forms.Label m_Label_PortNr;
+        private bool m_ForceExit = false;
+        // Progress Bar
+        private System.Windows.Forms.Button m_Button_Connect_To_Controller;
+        private System.Windows.Forms.Button Exit_Button;
+        private System.Windows.Forms.ProgressBar progressBarConnection1;
+        private int m_ProgressValue = 0;
+        private System.Windows.Forms.PictureBox LogoImage;
+        /// <summary>
+        /// New Cut connection
+        /// </summary>
+        private bool EndConnection = false;
+        private bool Hideprogress = false;
+        private bool InvalidateResul = false;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Timer timer1;
+
+      /// <summary>
+      /// delegate for setting the progress bar
+      /// </summary>
+      private delegate void setCallBack(int value);
+
+      private SearchForMGForm()
+		{
+         m_log = LogManager.GetLogger(this.GetType());
+         m_lcl = new Localizer();
+         InitializeComponent();
+         m_MgTcpConnection = TcpConnection.GetInstance();
+         m_MgTcpConnection.ConnectedToMg += new EventHandler(m_MgTcpConnection_ConnectedToMg);
+         m_MgTcpConnection.ComunicationTimeout += new EventHandler(m_MgTcpConnection_ConnectionTimeout);
+         m_TextBox_PortNr.TextChanged += new EventHandler(m_TextBox_PortNr_TextChanged);
+         MsgBox.GetInstance().ShowMsgBox += new Util.MsgBox.ShowMsgBoxEventHandler(MainForm_ShowMsgBox);
+         ImageManager.GetInstance().InitializeImageManager(CurrentAutoScaleDimensions);
+      }
+
+      public bool IsVisible()
+      {
+          return this.Visible;
+      }
+
+      public void EndSearch()
+      {
+          EndConnection = true;
+      }
+
+      /// <summary>
+      /// May be called from a worker thread; it is marshalled to the UI thread. The value must be
+      /// within 0..10, the progress bar range, or the assignment throws.
+      /// </summary>
+      public void SetConnectionProgress(int val)
+      {
+         if(this.InvokeRequired)
+         {
+            setCallBack callBack = new setCallBack(SetConnectionProgress);
+            this.Invoke(callBack, new object[] { val });
+         }
+         else
+         {
+            m_ProgressValue = val;
+
+            progressBarConnection1.Value = val;
+            // Zero or a hidden state hides the bar, while the value is still stored for the wait
+            // loop.
+            if ((val == 0) || (Hideprogress))
+            {
+                progressBarConnection1.Visible = false;
+            }
+            else
+            {
+                progressBarConnection1.Visible = true;
+            }
+         }
+      }
+
+      /// <summary>
+      /// Also clears the forced-exit and end requests so a later attempt starts fresh.
+      /// </summary>
+      public void HideConnectionProgress()
+      {
+          Hideprogress = true;
+          m_ForceExit = false;
+          EndConnection = false;
+      }
+
+      public void RestoreConnectionProgress()
+      {
+          Hideprogress = false;
+      }
+      
+      public void InvalidateResult()
+      {
+          InvalidateResul = true;
+          EndConnection = false;
+      }
+
+        /// <summary>
+        /// Enables Connect only for a base-10 integer other than zero; a parse error disables it.
+        /// Clearing the text leaves the button unchanged.
+        /// </summary>
+        private void m_TextBox_PortNr_TextChanged(object sender, EventArgs e)
+        {
+            if (m_TextBox_PortNr.Text != null && m_TextBox_PortNr.Text != "")
+            {
+                try
+                {
+                    if (Convert.ToInt32(m_TextBox_PortNr.Text, 10) != 0)
+                    {
+                        this.m_Button_Connect_To_Controller.Enabled = true;
+                    }
+                    else
+                    {
+                        this.m_Button_Connect_To_Controller.Enabled = false;
+                    }
+                }
+                catch
+                {
+                    this.m_Button_Connect_To_Controller.Enabled = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers are removed because the singletons outlive this form, and the watchdog that was
+        /// blocked at load is released.
+        /// </summary>
+        private void SearchForMGForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+      {
+         Util.MsgBox.GetInstance().ShowMsgBox -= new Util.MsgBox.ShowMsgBoxEventHandler(MainForm_ShowMsgBox);
+         m_MgTcpConnection.ConnectedToMg -= new EventHandler(m_MgTcpConnection_ConnectedToMg);
+         m_MgTcpConnection.ComunicationTimeout -= new EventHandler(m_MgTcpConnection_ConnectionTimeout);
+         TcpConnection.Instance.BlockWatchDog = false;
+      }
+
+      private void UpdateUI()
+      {
+      }
+      /// <summary>
+      /// The connection work is put off to the timer tick, so the click handler returns and the
+      /// form can repaint before the wait.
+      /// </summary>
+      private void m_Button_Connect_To_Controller_Click(object sender, System.EventArgs e)
+      {
+          TcpConnection.Instance.DontShowWaitFormAtStartup();
+          timer1.Enabled = true;
+          Hideprogress = false;
+      }
+      private void timer1_Tick(object sender, System.EventArgs e)
+      {
+          // The timer fires once per Connect click; disabling it first stops the tick from running
+          // again while the loop below waits.
+          timer1.Enabled = false;
+          m_TimeoutHappend = false;
+          // The text box is only enabled for a nonzero integer, so this conversion is expected to
+          // succeed.
+          m_MgTcpConnection.SetPortNumberAndConnect(Convert.ToInt32(m_TextBox_PortNr.Text, 10));
+
+          // InvalidateResult, when called beforehand, drops a pending EndSearch so it cannot end
+          // this new attempt at once.
+          if (InvalidateResul)
+              EndConnection = false;
+          InvalidateResul = false;
+          // Busy-waits on the UI thread until connected, timed out, forced out or ended; the flags
+          // are set by event handlers and by EndSearch.
+          while( (false==m_ConnectedToMg) && (false==m_TimeoutHappend) && (false == m_ForceExit) && (false == EndConnection) )
+          {
+              if(m_ForceExit)
+              {
+                  break;
+              }
+              // DoEvents keeps the form painting and lets queued events such as the connection and
+              // timeout handlers run while waiting.
+              Application.DoEvents();
+              Cursor.Current = Cursors.WaitCursor;
+              Thread.Sleep(50);
+              // Die Verbindung konnte nicht in der zugestandenen Zeit hergstellt werden
+              if (EndConnection)
+              {
+                 EndConnection = false;
+                 m_TimeoutHappend=true;
+              }
+
+              if (m_ProgressValue > 0)
+              {
+                  progressBarConnection1.Visible = true;
+                  progressBarConnection1.Value = m_ProgressValue;
+              }
+              else
+              {
+                  progressBarConnection1.Visible = false;
+                  progressBarConnection1.Value = 0;
+              }
+          }
+          Cursor.Current = Cursors.Default;
+          if(m_ConnectedToMg)
+          {
+              DialogResult = DialogResult.OK;
+              this.Close();
+          }
+          else
+          {
+              // On failure the message is shown, a new copy of the app is started, and then this
+              // process is killed, so the lines after Kill are never reached.
+              MsgBox.Error(m_lcl.Translate("Failed to connect to CTRL!"));
+              TcpConnection.Instance.CloseFormConnectionInProgress();
+              System.Diagnostics.Process star = System.Diagnostics.Process.Start(Util.Directories.AppPath + "\\IxtaBex.exe", string.Empty);
+              System.Diagnostics.Process current = System.Diagnostics.Process.GetCurrentProcess();
+              current.Kill();
+              Util.CoreDLL.ShowTaskBar();
+              Application.Exit();
+          }
+      }
+
+
+      private void Exit_Button_Click(object sender, System.EventArgs e)
+      {
+          this.DialogResult = DialogResult.Abort;
+          this.Close();
+      }
+
+      private void m_MgTcpConnection_ConnectedToMg(object sender, EventArgs e)
+      {
+         m_ConnectedToMg=true;
+      }
+
+      private void m_MgTcpConnection_ConnectionTimeout(object sender, EventArgs e)
+      {
+         m_TimeoutHappend = true;
+      }
+
+      //**Code for the event-driven messages box.
+      private MsgBoxResult MainForm_ShowMsgBox(MsgBoxEventArgs e)
+      {
+         // From another thread the box is queued asynchronously, so the caller always gets Unknown
+         // and never the user's choice.
+         if (this.InvokeRequired)
+         {
+            this.BeginInvoke(new Util.MsgBox.ShowMsgBoxEventHandler(MainForm_ShowMsgBox), new Object[] { e });
+            return MsgBoxResult.Unknown;
+         }
+
+         string sTitle = e.Type.ToString();
+         MessageBoxButtons mbButtons = MessageBoxButtons.OK;
+         MessageBoxDefaultButton mdbDefault = MessageBoxDefaultButton.Button1;
+         MessageBoxIcon mbiIcon = MessageBoxIcon.None;
+
+         switch (e.Type)
+         {
+            case MsgBoxType.Information:
+               sTitle = m_lcl.Translate("Information");
+               mbiIcon = MessageBoxIcon.Information;
+               break;
+            case MsgBoxType.Warning:
+               sTitle = m_lcl.Translate("Warning");
+               mbiIcon = MessageBoxIcon.Warning;
+               break;
+            case MsgBoxType.Error:
+               sTitle = m_lcl.Translate("Error");
+               mbiIcon = MessageBoxIcon.Error;
+               break;
+            case MsgBoxType.FatalError:
+               sTitle = m_lcl.Translate("Fatal Error");
+               mbiIcon = MessageBoxIcon.Stop;
+               break;
+            case MsgBoxType.Question:
+               sTitle = m_lcl.Translate("Confirm");
+               mbiIcon = MessageBoxIcon.Question;
+               break;
+         }
+         switch (e.Buttons)
+         {
+            case MsgBoxButtons.OK:
+               mbButtons = MessageBoxButtons.OK;
+               break;
+
+            case MsgBoxButtons.OKCancel:
+               mbButtons = MessageBoxButtons.OKCancel;
+               break;
+
+            case MsgBoxButtons.RetryCancel:
+               mbButtons = MessageBoxButtons.RetryCancel;
+               break;
+
+            case MsgBoxButtons.YesNo:
+               mbButtons = MessageBoxButtons.YesNo;
+               break;
+
+            // NoYes uses Yes/No buttons with No as the default button.
+            case MsgBoxButtons.NoYes:
+               mbButtons = MessageBoxButtons.YesNo;
+               mdbDefault = MessageBoxDefaultButton.Button2;
+               break;
+         }
+         switch (MessageBox.Show(e.Text, sTitle, mbButtons, mbiIcon, mdbDefault))
+         {
+            case DialogResult.Retry:
+               return MsgBoxResult.Retry;
+
+            case DialogResult.Cancel:
+               return MsgBoxResult.Cancel;
+
+            case DialogResult.No:
+               return MsgBoxResult.No;
+
+            case DialogResult.Yes:
+               return MsgBoxResult.Yes;
+
+            case DialogResult.OK:
+               return MsgBoxResult.OK;
+
+            default:    // Implicit DialogResult.None:
+               return MsgBoxResult.Unknown;
+         }
+      }
+
+      /// <summary>
+      /// Double-clicking the small corner panel toggles the debug flag; label2 shows that logging
+      /// is on.
+      /// </summary>
+      private void panel1_DoubleClick(object sender, System.EventArgs e)
+      {
+          if (!Util.CoreDLL.Get_DEBUG_ENABLED())
+          {
+              CoreDLL.Set_DEBUG_ENABLED(true);
+              this.label2.Visible = true;
+          }
+          else
+          {
+              CoreDLL.Set_DEBUG_ENABLED(false);
+              this.label2.Visible = false;
+          }
+      }
+
+      /// <summary>
+      /// The watchdog is blocked and reset while the dialog waits for the first connection.
+      /// </summary>
+      private void SearchForMGForm_Load(object sender, System.EventArgs e)
+      {
+         TouchPanel.TcpConnection.Instance.BlockWatchDog = true;
+         TouchPanel.TcpConnection.Instance.Reset_WatchDog_Comunication();
+      }
+      #region Windows Form Designer generated code
+      /// <summary>
+      /// Required method for Designer support - do not modify
+      /// the contents of this method with the code editor.
+      /// </summary>
+      private void InitializeComponent()
+      {
+            this.m_TextBox_PortNr = new System.Windows.Forms.TextBox();
+            this.m_Label_PortNr = new System.Windows.Forms.Label();
+            this.m_Button_Connect_To_Controller = new System.Windows.Forms.Button();
+            this.Exit_Button = new System.Windows.Forms.Button();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.progressBarConnection1 = new System.Windows.Forms.ProgressBar();
+            this.timer1 = new System.Windows.Forms.Timer();
+            this.LogoImage = new System.Windows.Forms.PictureBox();
+            this.SuspendLayout();
+            // 
+            // m_TextBox_PortNr
+            // 
+            this.m_TextBox_PortNr.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular);
+            this.m_TextBox_PortNr.Location = new System.Drawing.Point(247, 35);
+            this.m_TextBox_PortNr.Name = "m_TextBox_PortNr";
+            this.m_TextBox_PortNr.Size = new System.Drawing.Size(84, 26);
+            this.m_TextBox_PortNr.TabIndex = 15;
+            // 
+            // m_Label_PortNr
+            // 
+            this.m_Label_PortNr.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.m_Label_PortNr.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.m_Label_PortNr.Location = new System.Drawing.Point(184, 4);
+            this.m_Label_PortNr.Name = "m_Label_PortNr";
+            this.m_Label_PortNr.Size = new System.Drawing.Size(220, 20);
+            this.m_Label_PortNr.Text = "Enter Controller Port Number:";
+            // 
+            // m_Button_Connect_To_Controller
+            // 
+            this.m_Button_Connect_To_Controller.BackColor = System.Drawing.Color.White;
+            this.m_Button_Connect_To_Controller.Enabled = false;
+            this.m_Button_Connect_To_Controller.Location = new System.Drawing.Point(289, 79);
+            this.m_Button_Connect_To_Controller.Name = "m_Button_Connect_To_Controller";
+            this.m_Button_Connect_To_Controller.Size = new System.Drawing.Size(100, 41);
+            this.m_Button_Connect_To_Controller.TabIndex = 17;
+            this.m_Button_Connect_To_Controller.Text = "Connect";
+            this.m_Button_Connect_To_Controller.Click += new System.EventHandler(this.m_Button_Connect_To_Controller_Click);
+            // 
+            // Exit_Button
+            // 
+            this.Exit_Button.BackColor = System.Drawing.Color.White;
+            this.Exit_Button.Location = new System.Drawing.Point(183, 79);
+            this.Exit_Button.Name = "Exit_Button";
+            this.Exit_Button.Size = new System.Drawing.Size(100, 41);
+            this.Exit_Button.TabIndex = 19;
+            this.Exit_Button.Text = "Exit";
+            this.Exit_Button.Click += new System.EventHandler(this.Exit_Button_Click);
+            // 
+            // label1
+            // 
+            this.label1.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label1.ForeColor = System.Drawing.Color.DimGray;
+            this.label1.Location = new System.Drawing.Point(12, 85);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(88, 14);
+            this.label1.Text = "V03.02.00";
+            // 
+            // label2
+            // 
+            this.label2.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.label2.Location = new System.Drawing.Point(12, 64);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(163, 20);
+            this.label2.Text = "Log File enabled";
+            this.label2.Visible = false;
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.panel1.Location = new System.Drawing.Point(385, 1);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(21, 24);
+            this.panel1.DoubleClick += new System.EventHandler(this.panel1_DoubleClick);
+            // 
+            // progressBarConnection1
+            // 
+            this.progressBarConnection1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.progressBarConnection1.Location = new System.Drawing.Point(0, 132);
+            this.progressBarConnection1.Maximum = 10;
+            this.progressBarConnection1.Name = "progressBarConnection1";
+            this.progressBarConnection1.Size = new System.Drawing.Size(407, 14);
+            this.progressBarConnection1.Visible = false;
+            // 
+            // timer1
+            // 
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // LogoImage
+            // 
+            this.LogoImage.Location = new System.Drawing.Point(0, 0);
+            this.LogoImage.Name = "LogoImage";
+            this.LogoImage.Size = new System.Drawing.Size(172, 57);
+            // 
+            // SearchForMGForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.AutoScroll = true;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.ClientSize = new System.Drawing.Size(407, 146);
+            this.ControlBox = false;
+            this.Controls.Add(this.progressBarConnection1);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.LogoImage);
+            this.Controls.Add(this.Exit_Button);
+            this.Controls.Add(this.m_Button_Connect_To_Controller);
+            this.Controls.Add(this.m_Label_PortNr);
+            this.Controls.Add(this.m_TextBox_PortNr);
+            this.Location = new System.Drawing.Point(50, 50);
+            this.Name = "SearchForMGForm";
+            this.Text = "Get Touchscreen configuration from controller";
+            this.Load += new System.EventHandler(this.SearchForMGForm_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.SearchForMGForm_Closing);
+            this.ResumeLayout(false);
+
+		}
+      #endregion Windows Form Designer generated code
+
+   }
+}
