@@ -221,7 +221,23 @@ namespace Util {
 
 		private static ManualResetEvent m_logEvent;
 		private static Thread m_logThread;
+		/// <summary>
+		/// Waits for AddLogEntry's signal, then takes every queued entry under the lock and
+		/// writes them outside it, so callers never wait for the file.
+		/// </summary>
 		private static void LogThreadProc() {
+			while (true) {
+				m_logEvent.WaitOne();
+				LogEntry[] entries;
+				lock (m_logQueue) {
+					entries = m_logQueue.ToArray();
+					m_logQueue.Clear();
+					m_logEvent.Reset();
+				}
+				foreach (LogEntry entry in entries) {
+					HandleLogEntry(entry);
+				}
+			}
 		}
 
 		private static void HandleLogEntry(LogEntry entry) {
