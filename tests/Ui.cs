@@ -1,0 +1,75 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace IxtaBex.Tests
+{
+    /// <summary>
+    /// Drives forms the way an operator's touches do: presses raise the control's own mouse and
+    /// click events, and dialogs are shown modal with the touches made once they are up.
+    /// </summary>
+    public static class Ui
+    {
+        private static void Raise(Control control, string method, EventArgs args)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            Control[] found = root.Controls.Find(name, true);
+            if (found.Length == 0)
+            {
+                FieldInfo field = root.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                return (T)field.GetValue(root);
+            }
+            return (T)found[0];
+        }
+
+        public static void Press(Control control, int times = 1)
+        {
+            for (int i = 0; i < times; i++)
+            {
+                Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            }
+        }
+
+        public static void Click(Control control)
+        {
+            Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        public static void Press(Control root, string name, int times = 1)
+        {
+            Press(Find<Control>(root, name), times);
+        }
+
+        public static string Text(Control root, string name)
+        {
+            return Find<Control>(root, name).Text;
+        }
+
+        /// <summary>
+        /// Shows the form modal, as the program does, and runs the touches once it is shown.
+        /// A touch that fails closes the form and fails the test.
+        /// </summary>
+        public static void ShowDialog(Form form, Action<Form> touches)
+        {
+            Exception failure = null;
+            form.Shown += delegate
+            {
+                form.BeginInvoke(new MethodInvoker(delegate
+                {
+                    try { touches(form); }
+                    catch (Exception e) { failure = e; form.Close(); }
+                }));
+            };
+            form.ShowDialog();
+            if (failure != null)
+                throw new Exception("Touch failed", failure);
+        }
+    }
+}
