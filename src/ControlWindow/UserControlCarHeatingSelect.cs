@@ -376,7 +376,7 @@ namespace ControlWindow
             // The two times come first, then both setpoints in tenths rounded to a whole number. A
             // setpoint of 21.5 is written as "215". These four fields are always present, joined
             // by three pipes.
-            retVal_ExtraFunctionParam = time1.ToString(".") + "|" + time2.ToString(".") + "|" + (setpoint1*10).ToString("0.") + "|" + (setpoint2*10).ToString("0.");
+            retVal_ExtraFunctionParam = time1.ToString("0.") + "|" + time2.ToString("0.") + "|" + (setpoint1*10).ToString("0.") + "|" + (setpoint2*10).ToString("0.");
 
             // A schedule with no weekday ticked counts as unused and is left out entirely, even if
             // its dates and time were set. Its date and time values are not written anywhere.
