@@ -42,6 +42,22 @@ namespace IxtaBex.Tests
             Raise(control, "OnClick", EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Holds a press on the control for the given time while the thread's messages, and so
+        /// its timers, run, then releases it.
+        /// </summary>
+        public static void Hold(Control control, int milliseconds)
+        {
+            Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            System.Diagnostics.Stopwatch held = System.Diagnostics.Stopwatch.StartNew();
+            while (held.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
         public static void Press(Control root, string name, int times = 1)
         {
             Press(Find<Control>(root, name), times);
