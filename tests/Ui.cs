@@ -68,24 +68,63 @@ namespace IxtaBex.Tests
             return Find<Control>(root, name).Text;
         }
 
+        private static Exception m_failure;
+
         /// <summary>
-        /// Shows the form modal, as the program does, and runs the touches once it is shown.
-        /// A touch that fails closes the form and fails the test.
+        /// Runs the touches on the form's own thread once it is up; a touch that fails closes the
+        /// form, and Check then fails the test.
         /// </summary>
-        public static void ShowDialog(Form form, Action<Form> touches)
+        private static void Touch<T>(T form, Action<T> touches) where T : Form
         {
-            Exception failure = null;
-            form.Shown += delegate
+            form.BeginInvoke(new MethodInvoker(delegate
             {
-                form.BeginInvoke(new MethodInvoker(delegate
-                {
-                    try { touches(form); }
-                    catch (Exception e) { failure = e; form.Close(); }
-                }));
-            };
-            form.ShowDialog();
+                try { touches(form); }
+                catch (Exception e) { m_failure = e; form.Close(); }
+            }));
+        }
+
+        public static void Check()
+        {
+            Exception failure = m_failure;
+            m_failure = null;
             if (failure != null)
                 throw new Exception("Touch failed", failure);
+        }
+
+        /// <summary>
+        /// Runs the touches on the next form of type T that opens after this call, as when a
+        /// control's click opens its dialog.
+        /// </summary>
+        public static void WhenOpens<T>(Action<T> touches) where T : Form
+        {
+            System.Collections.Generic.List<Form> before = new System.Collections.Generic.List<Form>();
+            foreach (Form open in Application.OpenForms)
+                before.Add(open);
+            EventHandler idle = null;
+            idle = delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    T form = open as T;
+                    if (form != null && form.Visible && !before.Contains(form))
+                    {
+                        Application.Idle -= idle;
+                        Touch(form, touches);
+                        return;
+                    }
+                }
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>
+        /// Shows the form modal, as the program does, and runs the touches once it is shown.
+        /// </summary>
+        public static void ShowDialog<T>(T form, Action<T> touches) where T : Form
+        {
+            form.Shown += delegate { Touch(form, touches); };
+            form.ShowDialog();
+            Check();
         }
     }
 }

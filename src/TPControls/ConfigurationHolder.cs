@@ -138,7 +138,7 @@ namespace TPControls
                 AddTabPage(name, page);
 
                 // We do not want to add more than one page in non tabpage mode
-                if (m_pages.Count == 1 && m_pageMode == PageMode.PAGE)
+                if (m_pages.Count == 1 && m_pageMode == PageMode.SINGLEPAGE)
                 {
                     // Adding the page to the panel moves it out of its tab page, since a Windows
                     // Forms control has only one parent.
@@ -179,7 +179,7 @@ namespace TPControls
                     m_tabControl.SelectedIndex = pageNo;
                 }
                 // In page mode is more complicated, since we need to remove the old controls on the form
-                else if (m_pageMode == PageMode.PAGE)
+                else if (m_pageMode == PageMode.SINGLEPAGE)
                 {
                     // Find page with correct page number
                     foreach (PageHolder page in m_pages)

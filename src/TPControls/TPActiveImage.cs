@@ -158,7 +158,7 @@ namespace TPControls
 				{
 					Invoke(NewPicInBoxDelegate, new object[] { m_bitmapOff });
 				}
-				else if (digitalState == StateDigital.None && m_bitmapImage != null)
+				else if (digitalState == StateDigital.UNKNOWN && m_bitmapImage != null)
 				{
 					Invoke(NewPicInBoxDelegate, new object[] { m_bitmapImage });
 				}

@@ -400,7 +400,7 @@ namespace TPControls
 
                     case 6:
                         // Works on CarHeatingParameters instead of AnalinkValue.
-                        TPControls.ControlWindow.CarHeatingSelectFormV2 dlg6 = new ControlWindow.CarHeatingSelectFormV2(m_SourceSignal.CarHeatingParameters, this.Text);
+                        ControlWindow.CarHeatingSelectFormV2 dlg6 = new ControlWindow.CarHeatingSelectFormV2(m_SourceSignal.CarHeatingParameters, this.Text);
                         dlg6.ShowDialog();
                         if (dlg6.toChange == true)
                             m_targetSignal.CarHeatingParameters = dlg6.newValue;

@@ -2,13 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using TouchPanel;
-using TouchPanel.GraphComponents;
-using Ports.TCP;
-using TouchPanel.TouchPanel;
-using VSI.ControlTypes;
 using TouchPanel.CommonData;
-using Manina.Windows.Forms;
-using Util.Values;
 using System.Diagnostics;
 using Util;
 
