@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using TouchPanel;
-using TouchPanel.TouchPanel;
-using TouchPanel.MultiLanguage;
 
 namespace TPForms
 {

@@ -202,6 +202,9 @@ namespace TPForms
           // The timer fires once per Connect click; disabling it first stops the tick from running
           // again while the loop below waits.
           timer1.Enabled = false;
+          // A connection made before, such as the one to the stored port that the operator
+          // refused, must not end this attempt at once.
+          m_ConnectedToMg = false;
           m_TimeoutHappend = false;
           // The text box is only enabled for a nonzero integer, so this conversion is expected to
           // succeed.

@@ -16,10 +16,11 @@ namespace TouchPanel
         static void Main()
         {
             Assembly assm = Assembly.GetExecutingAssembly();
-            string CodeBase = assm.GetName().CodeBase;
+            // Off the device the CodeBase is a file URI, whose path follows "file://".
+            string CodeBase = assm.GetName().CodeBase.Replace("file://", "");
             // The application directory is taken from the assembly's CodeBase, up to the last
-            // backslash.
-            Directories.Initialize(CodeBase.Substring(0, CodeBase.LastIndexOf(@"\")), Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            // backslash, or slash off the device.
+            Directories.Initialize(CodeBase.Substring(0, CodeBase.LastIndexOfAny(new char[] { '\\', '/' })), Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 
             RegistryKey hkml;
             try

@@ -98,7 +98,7 @@ namespace TouchPanel
                 Thread.Sleep(50);
 
                 m_SendConfigUdpData = new UdpClient(new IPEndPoint(IPAddress.Any, m_UdpSendPortNumber)); // an bie schnittstelle adressieren
-                m_SendEndPoint = new IPEndPoint(IPAddress.Broadcast, m_UdpSendPortNumber);
+                m_SendEndPoint = new IPEndPoint(IPAddress.Parse(ConnectionSettings.DiscoveryAddress), m_UdpSendPortNumber);
 
                 m_WaitForMgUdpData = new UdpClient(new IPEndPoint(IPAddress.Any, m_UdpReceivePortNumber));
                 m_MgIpEndPoint = new IPEndPoint(IPAddress.Any, 0);
@@ -584,6 +584,7 @@ namespace TouchPanel
 
                                     TPForms.SearchForMGForm.Instance.EndSearch();
                                     TPForms.SearchForMGForm.Instance.SetConnectionProgress(0);
+                                    RaiseCommunicationTimeoutEvent();
                                 }
                             }
 
