@@ -7,7 +7,8 @@ encoded length, then UTF-8). Its state comes from a data folder:
   conf/        the files it serves (Touch.cfg and the images); the config key is the CRC-32 of
                conf/Touch.cfg, read again on every request, so a changed file changes the key
   values.txt   "request key=value" lines, e.g. "A,12=1", "D,5,1,0=128", "E,9,5,0=<car heating text>"
-Writes change the values in memory, so the next poll shows them; SetSysTime moves its clock.
+The values are read again when values.txt changes; writes change the values in memory, so the next
+poll shows them; SetSysTime moves its clock.
 """
 import argparse, datetime, os, socket, struct, threading, zlib
 
@@ -23,13 +24,25 @@ class Controller:
         self.conf = os.path.join(data, 'conf')
         self.lock = threading.Lock()
         self.values = {}
+        self.values_read = None
         self.clock_offset = datetime.timedelta()
-        with open(os.path.join(data, 'values.txt'), encoding='utf-8') as f:
+        self.read_values()
+
+    def read_values(self):
+        """Takes the values of values.txt again whenever the file has changed, so that editing it
+        changes the plant that the panel shows."""
+        path = os.path.join(self.data, 'values.txt')
+        changed = os.stat(path).st_mtime_ns
+        if changed == self.values_read:
+            return
+        self.values_read = changed
+        with open(path, encoding='utf-8') as f:
             for line in f:
                 line = line.strip()
                 if line and not line.startswith('#') and '=' in line:
                     key, value = line.split('=', 1)
-                    self.values[key] = value
+                    with self.lock:
+                        self.values[key] = value
 
     def config_key(self):
         try:
@@ -180,6 +193,7 @@ class Connection:
                 fx, number = struct.unpack('<2I', self.read(8))
                 self.send(struct.pack('<i', c.number('B,%d,%d' % (fx, number))))
             elif command == GET_MULTI:
+                c.read_values()
                 self.send(struct.pack('<i', 0))
                 keys = [k for k in self.string().split('!') if k]
                 values = ''

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using ControlWindow;
 using MGControl;
@@ -34,15 +33,6 @@ namespace IxtaBex.Tests
             return state;
         }
 
-        private static void Pump(int milliseconds)
-        {
-            for (int waited = 0; waited < milliseconds; waited += 20)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         private static string Png(string name, Color color)
         {
             string path = Path.Combine(TestPaths.Init(), name);
@@ -64,8 +54,6 @@ namespace IxtaBex.Tests
         public void ValueSelectForm_DigitsAndSignChangeTheValueThatOkReturns()
         {
             ValueSelectForm form = new ValueSelectForm(3, 1, true, -12.3, "Value");
-            DialogResult result = DialogResult.None;
-            form.Shown += delegate { };
             Ui.ShowDialog(form, f =>
             {
                 Assert.Equal(-12.3, f.SelectedValue, 6);
@@ -75,8 +63,7 @@ namespace IxtaBex.Tests
                 Ui.Click(Ui.Find<Control>(Ui.Find<ValueSelector>(f, "valueSelector").Controls.OfType<SignControl>().Single(), "ImageButtonSignToggle"));
                 Ui.Click(Ui.Find<Button>(f, "btnOK"));
             });
-            result = form.DialogResult;
-            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal(912.4, form.SelectedValue, 6);
         }
 
@@ -241,7 +228,7 @@ namespace IxtaBex.Tests
             source.DigitalState = StateDigital.OFF;
             PictureBox shown = m_host.Controls.OfType<PictureBox>().Single();
             Image off = shown.Image;
-            Pump(1200);
+            Ui.WaitFor(() => false, 1200);
             Assert.Same(off, shown.Image);
 
             source.DigitalState = StateDigital.ON;
@@ -250,7 +237,7 @@ namespace IxtaBex.Tests
             var seen = new System.Collections.Generic.HashSet<Image>();
             for (int i = 0; i < 40; i++)
             {
-                Pump(50);
+                Ui.WaitFor(() => false, 50);
                 seen.Add(shown.Image);
             }
             Assert.Equal(2, seen.Count);

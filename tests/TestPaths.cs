@@ -25,6 +25,10 @@ namespace IxtaBex.Tests
                     m_root = Path.Combine(Path.GetTempPath(), "ixtabex-tests-" + Guid.NewGuid().ToString("N"));
                     Directory.CreateDirectory(m_root);
                     Util.Directories.Initialize(m_root, m_root);
+                    // The discovery datagram goes to the controller stand-in that tests/run.sh
+                    // started.
+                    File.WriteAllText(Conf("TouchPanel.ConnectionSettings.xml"), "<settings><setting name=\"DiscoveryAddress\" value=\""
+                        + Environment.GetEnvironmentVariable("IXTABEX_CONTROLLER_ADDRESS") + "\" /></settings>");
                 }
                 return m_root;
             }

@@ -26,20 +26,44 @@ namespace IxtaBex.Tests
             return (T)found[0];
         }
 
+        public static void Down(Control control)
+        {
+            Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
+        public static void Up(Control control)
+        {
+            Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
         public static void Press(Control control, int times = 1)
         {
             for (int i = 0; i < times; i++)
             {
-                Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
-                Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                Down(control);
+                Up(control);
             }
         }
 
         public static void Click(Control control)
         {
-            Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
-            Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Press(control);
             Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Runs the thread's messages, and so its timers and the updates that other threads hand
+        /// to it, until the condition holds or the time is up; returns the condition.
+        /// </summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds)
+        {
+            System.Diagnostics.Stopwatch waited = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition() && waited.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return condition();
         }
 
         /// <summary>
@@ -48,14 +72,9 @@ namespace IxtaBex.Tests
         /// </summary>
         public static void Hold(Control control, int milliseconds)
         {
-            Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
-            System.Diagnostics.Stopwatch held = System.Diagnostics.Stopwatch.StartNew();
-            while (held.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Down(control);
+            WaitFor(() => false, milliseconds);
+            Up(control);
         }
 
         public static void Press(Control root, string name, int times = 1)
@@ -99,7 +118,10 @@ namespace IxtaBex.Tests
         {
             System.Collections.Generic.List<Form> before = new System.Collections.Generic.List<Form>();
             foreach (Form open in Application.OpenForms)
-                before.Add(open);
+            {
+                if (open.Visible)
+                    before.Add(open);
+            }
             EventHandler idle = null;
             idle = delegate
             {

@@ -104,7 +104,9 @@ namespace TPControls
         private void CurrentSetInvalidate(object state)
         {
             DelegateChangeForeColor delInvalidate = new DelegateChangeForeColor(MethotDelgate);
-            this.Invoke(delInvalidate, null);
+            // The pages may have closed since the setpoint was sent.
+            if (this.IsHandleCreated)
+                this.Invoke(delInvalidate, null);
         }
 
         /// <summary>

@@ -17,10 +17,12 @@ namespace TPForms
 		}
 
 		/// <summary>
-		/// Closes the form; called by the thread that showed it.
+		/// Closes the form; called by the thread that showed it. Mono disables every other form
+		/// while a modal one is shown, and a disabled form ignores Close.
 		/// </summary>
 		public void CloseConnectionWait()
 		{
+			this.Enabled = true;
 			this.Close();
 		}
 

@@ -97,12 +97,15 @@ namespace TPForms
       }
 
       /// <summary>
-      /// May be called from a worker thread; it is marshalled to the UI thread. The value must be
-      /// within 0..10, the progress bar range, or the assignment throws.
+      /// May be called from a worker thread; it is marshalled to the UI thread while the form has
+      /// a window. The value must be within 0..10, the progress bar range, or the assignment
+      /// throws.
       /// </summary>
       public void SetConnectionProgress(int val)
       {
-         if(this.InvokeRequired)
+         // Once the dialog has closed there is no window to marshal to, and a reconnect from the
+         // connection thread must not fail on it.
+         if(this.InvokeRequired && this.IsHandleCreated)
          {
             setCallBack callBack = new setCallBack(SetConnectionProgress);
             this.Invoke(callBack, new object[] { val });

@@ -38,7 +38,6 @@ namespace TouchPanel
 				this.Close();
 				return;
 			}
-			HandleIniFile.GetInstance().StoreNewIniFileInfo(true, TcpConnection.Instance.GetConnectedPortNr(), 0);
 			MGTouchConfig config = LoadConfiguration();
 			if (config == null)
 			{
@@ -53,20 +52,25 @@ namespace TouchPanel
 		/// <summary>
 		/// With a port stored in Touch.ini the panel connects at once and asks the operator to
 		/// confirm the controller; without one, or when nothing answers or the operator says No,
-		/// the operator types the port. False when the operator leaves with Exit.
+		/// the operator types the port. The port of the connection is stored in Touch.ini. False
+		/// when the operator leaves with Exit.
 		/// </summary>
 		internal bool ConnectToController()
 		{
 			HandleIniFile ini = HandleIniFile.GetInstance();
 			int storedPort = ini.SearchForIniFile() ? ini.GetLastPortNumber() : 0;
-			if (storedPort != 0 && ConnectWithStoredPort(storedPort))
+			if (!(storedPort != 0 && ConnectWithStoredPort(storedPort)))
 			{
-				return true;
+				SearchForMGForm search = SearchForMGForm.Instance;
+				search.RestoreConnectionProgress();
+				search.InvalidateResult();
+				if (search.ShowDialog() != DialogResult.OK)
+				{
+					return false;
+				}
 			}
-			SearchForMGForm search = SearchForMGForm.Instance;
-			search.RestoreConnectionProgress();
-			search.InvalidateResult();
-			return search.ShowDialog() == DialogResult.OK;
+			ini.StoreNewIniFileInfo(true, TcpConnection.Instance.GetConnectedPortNr(), 0);
+			return true;
 		}
 
 		private bool ConnectWithStoredPort(int port)
@@ -164,10 +168,11 @@ namespace TouchPanel
 		}
 
 		/// <summary>
-		/// Shows the pages until the page form closes.
+		/// Builds the pages and shows them until the page form closes.
 		/// </summary>
 		private void ShowPages(MGTouchConfig config)
 		{
+			PanelBuilder.Build(config);
 			TcpConnection.Instance.SetStartUpFinished();
 			TPPageForm.Instance.ShowDialog();
 		}

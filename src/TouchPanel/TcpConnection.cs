@@ -427,6 +427,8 @@ namespace TouchPanel
                 m_WatchDog_ComunicationThread = new Thread(WatchDog_Comunication_Thread);
                 m_WatchDog_ComunicationThread.Name = "Comunication Thread watch dog";
                 m_WatchDog_ComunicationThread.Priority = ThreadPriority.Normal;
+                // Like the log thread, it must not hold the process open once the start form closes.
+                m_WatchDog_ComunicationThread.IsBackground = true;
                 m_WatchDog_ComunicationThread.Start();
 
                 WatchDogTimer_Comunication = 0;
@@ -491,6 +493,7 @@ namespace TouchPanel
 			
 			m_MgConnectionThread.Name = "Mg Comm Thread";
 			m_MgConnectionThread.Priority = ThreadPriority.Highest;
+			m_MgConnectionThread.IsBackground = true;
 			
 			m_RunConnection = true;
 			
@@ -1637,6 +1640,8 @@ namespace TouchPanel
 
             try
             {
+                // Lets the thread see the zero and close its form before it is aborted.
+                ConnectionInProgressThread.Join(1000);
                 ConnectionInProgressThread.Abort();
                 ConnectionInProgressThread = null;
 

@@ -17,6 +17,16 @@ namespace IxtaBex.TPForm
 			InitializeComponent();
 		}
 
+		/// <summary>
+		/// Closes the form. Mono disables every other form while a modal one is shown, as the
+		/// progress dialogs and the pages are, and a disabled form ignores Close.
+		/// </summary>
+		public new void Close()
+		{
+			this.Enabled = true;
+			base.Close();
+		}
+
 		#region Component Designer generated code
 		private void InitializeComponent()
 		{
