@@ -133,6 +133,21 @@ namespace IxtaBex.Tests
             Assert.True(connect.Enabled);
             port.Text = "4000x";
             Assert.False(connect.Enabled);
+
+            // The corner's double-click turns the log on and off.
+            Control corner = Ui.Find<Panel>(search, "panel1");
+            System.Reflection.MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            doubleClick.Invoke(corner, new object[] { EventArgs.Empty });
+            try
+            {
+                LogManager.GetLogger("Tests.Corner").Info("Step1", "logged from the corner");
+                Assert.Contains("logged from the corner", TestPaths.WaitForLog("logged from the corner", 3000));
+            }
+            finally
+            {
+                doubleClick.Invoke(corner, new object[] { EventArgs.Empty });
+            }
+            Assert.False(CoreDLL.Get_DEBUG_ENABLED());
         }
 
         [Fact]
