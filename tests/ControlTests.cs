@@ -329,11 +329,10 @@ namespace IxtaBex.Tests
             form.Show();
             Util.CoreDLL.HideTaskBar();
             Size full = form.Size;
-            MethodInvoker doubleClick = () => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { EventArgs.Empty });
-            doubleClick();
+            Ui.DoubleClick(page);
             Assert.Equal(new Rectangle(40, 40, 550, 400), form.Bounds);
             Assert.True(Util.CoreDLL.GetLastWindowsTaskBarSetting());
-            doubleClick();
+            Ui.DoubleClick(page);
             Assert.Equal(new Rectangle(0, 0, full.Width, full.Height), form.Bounds);
             Assert.False(Util.CoreDLL.GetLastWindowsTaskBarSetting());
             form.ForceCloseForm();

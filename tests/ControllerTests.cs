@@ -136,8 +136,7 @@ namespace IxtaBex.Tests
 
             // The corner's double-click turns the log on and off.
             Control corner = Ui.Find<Panel>(search, "panel1");
-            System.Reflection.MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            doubleClick.Invoke(corner, new object[] { EventArgs.Empty });
+            Ui.DoubleClick(corner);
             try
             {
                 LogManager.GetLogger("Tests.Corner").Info("Step1", "logged from the corner");
@@ -145,7 +144,7 @@ namespace IxtaBex.Tests
             }
             finally
             {
-                doubleClick.Invoke(corner, new object[] { EventArgs.Empty });
+                Ui.DoubleClick(corner);
             }
             Assert.False(CoreDLL.Get_DEBUG_ENABLED());
         }

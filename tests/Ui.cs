@@ -45,6 +45,11 @@ namespace IxtaBex.Tests
             }
         }
 
+        public static void DoubleClick(Control control)
+        {
+            Raise(control, "OnDoubleClick", EventArgs.Empty);
+        }
+
         public static void Click(Control control)
         {
             Press(control);
