@@ -119,12 +119,12 @@ namespace IxtaBex.Tests
         }
 
         [Fact]
-        public void Step1_SearchForm_EnablesConnectOnlyForANonZeroPortNumber()
+        public void Step1_SearchForm_EnablesConnectOnlyForAPortNumber()
         {
             SearchForMGForm search = SearchForMGForm.Instance;
             TextBox port = Ui.Find<TextBox>(search, "m_TextBox_PortNr");
             Button connect = Ui.Find<Button>(search, "m_Button_Connect_To_Controller");
-            foreach (string text in new[] { "", "0", "-0", "40 00", "port" })
+            foreach (string text in new[] { "", "0", "-0", "40 00", "port", "-4000", "65535" })
             {
                 port.Text = text;
                 Assert.False(connect.Enabled, text);
@@ -132,6 +132,9 @@ namespace IxtaBex.Tests
             port.Text = "4000";
             Assert.True(connect.Enabled);
             port.Text = "4000x";
+            Assert.False(connect.Enabled);
+            port.Text = "4000";
+            port.Text = "";
             Assert.False(connect.Enabled);
 
             // The corner's double-click turns the log on and off.
@@ -172,14 +175,19 @@ namespace IxtaBex.Tests
         {
             StorePort(Port);
             string asked = null;
+            AckConnectionForm question = null;
             Ui.WhenOpens<AckConnectionForm>(f =>
             {
+                question = f;
                 asked = Ui.Text(f, "User_Message_Label") + " " + Ui.Text(f, "m_Ts_Name_Label");
                 Ui.Click(Ui.Find<Button>(f, "m_Button_Yes"));
             });
             Assert.True(new Form_Close().ConnectToController());
             Ui.Check();
             Assert.Equal("Operate touchpannel as : Boiler room", asked);
+            // A countdown tick that was running when Yes closed the question finds no window.
+            question.Dispose();
+            question.TimeOutEvent(null);
             Assert.Equal(0u, Connection.CMD_GetAliveTelegram()[0]);
         }
 
@@ -236,6 +244,24 @@ namespace IxtaBex.Tests
                     crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
             }
             return ~crc;
+        }
+
+        [Fact]
+        public void Step5a2_ACommandWaitsForASlowerOneToFinish()
+        {
+            Connect();
+            uint key = Connection.CMD_GetAliveTelegram()[1];
+            // Two seconds of download: each kilobyte is written with pauses.
+            File.WriteAllBytes(Path.Combine(Data, "conf", "Large.bin"), new byte[20 * 1024]);
+            string dir = Connection.CMD_GetConfigDir();
+            bool fetched = false;
+            System.Threading.Thread download = new System.Threading.Thread(() =>
+                fetched = Connection.CMD_GetTouchPanelFile(dir + "\\Large.bin", TestPaths.Conf("Large.bin")));
+            download.Start();
+            System.Threading.Thread.Sleep(300);
+            Assert.Equal(new uint[] { 0, key }, Connection.CMD_GetAliveTelegram());
+            download.Join();
+            Assert.True(fetched);
         }
 
         [Fact]
@@ -453,6 +479,28 @@ namespace IxtaBex.Tests
             Ui.Click(time);
             Ui.Check();
             Assert.True(Ui.WaitFor(() => time.Text.EndsWith(" 04:56"), 3000), time.Text);
+        }
+
+        [Fact]
+        public void Step7g_APageWithoutPolledSignals_DoesNotStopThePolling()
+        {
+            Pages();
+            TPOnOffLabel pump = Control<TPOnOffLabel>(0);
+            ObjectListOnPage.Instance.Pages[2] = new List<string>();
+            try
+            {
+                ConfigurationHolder.Instance.m_CurrentPage = 2;
+                Ui.WaitFor(() => false, 1000);
+                ConfigurationHolder.Instance.m_CurrentPage = 0;
+                SetValue("A,11", "0");
+                Assert.True(Ui.WaitFor(() => pump.Text == "Pump stopped", 3000), pump.Text);
+            }
+            finally
+            {
+                ConfigurationHolder.Instance.m_CurrentPage = 0;
+                ObjectListOnPage.Instance.Pages.Remove(2);
+                SetValue("A,11", "1");
+            }
         }
 
         [Fact]

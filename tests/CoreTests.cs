@@ -151,6 +151,22 @@ namespace IxtaBex.Tests
             Assert.DoesNotContain("debug level", TestPaths.WaitForLog(null, 300));
         }
 
+        private sealed class TextSettings : PersistentSettings
+        {
+            public string Text
+            {
+                get { return Get("Text", string.Empty); }
+                set { Set("Text", value); }
+            }
+        }
+
+        [Fact]
+        public void Settings_KeepValuesWithMarkupCharactersAcrossLoads()
+        {
+            new TextSettings().Text = "Hall <1> & \"Boiler\"";
+            Assert.Equal("Hall <1> & \"Boiler\"", new TextSettings().Text);
+        }
+
         [Fact]
         public void DateAndTimeForController_IsHandedOnOnce()
         {
@@ -183,6 +199,9 @@ namespace IxtaBex.Tests
                 Assert.Equal(100, percent());
                 reporter.SetPercent(10f, false);
                 Assert.Equal(100, percent());
+                // The silent percent is kept and shown with the next report.
+                reporter.SetMessage("Parsing");
+                Assert.Equal(10, percent());
             }
             Assert.False(ctrl.Visible);
 

@@ -87,8 +87,15 @@ namespace TPForms
 		{
 			TimeoutResponseDelegate ResponseTimeoutHandler = new TimeoutResponseDelegate(TimeoutResponse);
 			// The callback runs on a thread-pool thread, so the counter and controls are changed
-			// on the UI thread through BeginInvoke.
-			this.BeginInvoke(ResponseTimeoutHandler);
+			// on the UI thread through BeginInvoke. Disposing the timer does not stop a tick that
+			// is already running: once the form has closed there is nothing left to count down.
+			try
+			{
+				this.BeginInvoke(ResponseTimeoutHandler);
+			}
+			catch (System.InvalidOperationException)
+			{
+			}
 		}
 
 		private delegate void TimeoutResponseDelegate();

@@ -288,8 +288,8 @@ namespace TPForms
                 ShowNewProgressInFormBar(30);
                 Thread.Sleep(200);
 
-                // An empty directory from the controller skips the transfer, and ConfigResult
-                // stays false.
+                // An empty directory from the controller skips the transfer and fails the
+                // configuration.
                 if (m_MgConfigDir != String.Empty)
                 {
                     string Source = Directories.AppConfPath + @"\Touch.cfg";
@@ -342,6 +342,10 @@ namespace TPForms
                         ShowNewTestInFormLabel("ERROR: Did not get the Configuration!");
                         ShowNewProgressInFormBar(100);
                     }
+                }
+                else
+                {
+                    ConfigResult = true;
                 }
 
                 Thread.Sleep(200);

@@ -63,6 +63,10 @@ namespace TPForms
         private bool EndConnection = false;
         private bool Hideprogress = false;
         private bool InvalidateResul = false;
+        /// <summary>
+        /// True while the timer tick waits for a connection.
+        /// </summary>
+        private bool m_ConnectInProgress = false;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Panel panel1;
@@ -150,8 +154,8 @@ namespace TPForms
       }
 
         /// <summary>
-        /// Enables Connect only for a base-10 integer other than zero; a parse error disables it.
-        /// Clearing the text leaves the button unchanged.
+        /// Enables Connect only for a base-10 port number whose next number is a port too (the
+        /// answer comes on it); a parse error or an empty text disables it.
         /// </summary>
         private void m_TextBox_PortNr_TextChanged(object sender, EventArgs e)
         {
@@ -159,7 +163,8 @@ namespace TPForms
             {
                 try
                 {
-                    if (Convert.ToInt32(m_TextBox_PortNr.Text, 10) != 0)
+                    int port = Convert.ToInt32(m_TextBox_PortNr.Text, 10);
+                    if ((port > 0) && (port < System.Net.IPEndPoint.MaxPort))
                     {
                         this.m_Button_Connect_To_Controller.Enabled = true;
                     }
@@ -172,6 +177,10 @@ namespace TPForms
                 {
                     this.m_Button_Connect_To_Controller.Enabled = false;
                 }
+            }
+            else
+            {
+                this.m_Button_Connect_To_Controller.Enabled = false;
             }
         }
 
@@ -192,10 +201,13 @@ namespace TPForms
       }
       /// <summary>
       /// The connection work is put off to the timer tick, so the click handler returns and the
-      /// form can repaint before the wait.
+      /// form can repaint before the wait. A click while the tick waits is ignored, or its tick
+      /// would start another attempt inside the wait.
       /// </summary>
       private void m_Button_Connect_To_Controller_Click(object sender, System.EventArgs e)
       {
+          if (m_ConnectInProgress)
+              return;
           TcpConnection.Instance.DontShowWaitFormAtStartup();
           timer1.Enabled = true;
           Hideprogress = false;
@@ -205,12 +217,12 @@ namespace TPForms
           // The timer fires once per Connect click; disabling it first stops the tick from running
           // again while the loop below waits.
           timer1.Enabled = false;
+          m_ConnectInProgress = true;
           // A connection made before, such as the one to the stored port that the operator
           // refused, must not end this attempt at once.
           m_ConnectedToMg = false;
           m_TimeoutHappend = false;
-          // The text box is only enabled for a nonzero integer, so this conversion is expected to
-          // succeed.
+          // Connect is only enabled for a port number, so this conversion succeeds.
           m_MgTcpConnection.SetPortNumberAndConnect(Convert.ToInt32(m_TextBox_PortNr.Text, 10));
 
           // InvalidateResult, when called beforehand, drops a pending EndSearch so it cannot end
@@ -238,7 +250,8 @@ namespace TPForms
                  m_TimeoutHappend=true;
               }
 
-              if (m_ProgressValue > 0)
+              // The bar stays hidden while HideConnectionProgress holds, as in SetConnectionProgress.
+              if ((m_ProgressValue > 0) && (!Hideprogress))
               {
                   progressBarConnection1.Visible = true;
                   progressBarConnection1.Value = m_ProgressValue;
@@ -250,6 +263,7 @@ namespace TPForms
               }
           }
           Cursor.Current = Cursors.Default;
+          m_ConnectInProgress = false;
           if(m_ConnectedToMg)
           {
               DialogResult = DialogResult.OK;

@@ -215,6 +215,12 @@ namespace TouchPanel
             {
                 success = false;
                 m_ConnectionEstablished = false;
+                // The socket of the failed connect is released before the next try.
+                if (m_Client != null)
+                {
+                    m_Client.Close();
+                    m_Client = null;
+                }
             }
             return success;
         }
@@ -782,6 +788,13 @@ namespace TouchPanel
                                                         m_SourceObjCounter = m_SourceObjCounterLow;
                                                     }
                                                 }
+                                                else
+                                                {
+                                                    // A page without signals, or a counter past its
+                                                    // end: nothing to poll now, start again at the first.
+                                                    m_SourceObjCounter = m_SourceObjCounterLow;
+                                                    m_StateInvokedSucessfully = true;
+                                                }
                                             }
                                             else
                                             {
@@ -831,6 +844,7 @@ namespace TouchPanel
                                     manageBuffer = Instance.CMD_GetAliveTelegram();
                                     if (manageBuffer[0] == 0)
                                     {
+                                        receivedConfigKey = manageBuffer[1];
                                         configKey = Util.HandleIniFile.GetInstance().GetLastConfigKey();
                                         this.CMD_GetMultipleFunctionValue(multipleData);
                                     }
@@ -1110,9 +1124,10 @@ namespace TouchPanel
                 m_BinWriter.Write((uint)TpToMg.GetConfigDir);
                 ConfigDir = m_BinReader.ReadString();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ConfigDir = ex.Message;
+                // No directory, as when there is no connection: the caller sees the failure.
+                ConfigDir = "";
             }
 
             m_TlgrInProgress = false;
@@ -1219,6 +1234,11 @@ namespace TouchPanel
                             FileToTransfer = FileToTransfer - DataLength;
                             
                             Thread.Sleep(50);
+                        }
+                        else
+                        {
+                            // The controller closed the connection before the whole file came.
+                            throw new EndOfStreamException();
                         }
                     }
                     FileWriteStream.Flush();
@@ -1704,14 +1724,21 @@ namespace TouchPanel
         {
             int waitIteration = 0;
 
+            // The check and the set are one step under the lock, so two threads never both find
+            // the channel free.
+            Monitor.Enter(m_TlgrLock);
             while(m_TlgrInProgress && waitIteration < 1000)
             {
+                Monitor.Exit(m_TlgrLock);
                 Thread.Sleep(5);
                 waitIteration++;
+                Monitor.Enter(m_TlgrLock);
             }
 
-            if (waitIteration >= 300)
+            // Only a channel that is still busy after the wait is a failure.
+            if (m_TlgrInProgress)
             {
+                Monitor.Exit(m_TlgrLock);
                 return false;
             }
 
@@ -1719,6 +1746,7 @@ namespace TouchPanel
             waitIteration = 0;
             
             m_TlgrInProgress = true;
+            Monitor.Exit(m_TlgrLock);
             return true;
         }
 		
@@ -1730,7 +1758,7 @@ namespace TouchPanel
 		/// <returns>The pointer as ready to be requested</returns>
 		private int GetNewPointer(int FunctionID)
 		{
-            for (int attempt = 0; attempt < m_SourceObjCounterHigh - 1; attempt++)
+            for (int attempt = 0; attempt <= m_SourceObjCounterHigh; attempt++)
             {
                 try
                 {
@@ -1863,6 +1891,7 @@ namespace TouchPanel
 
         //TCP status bool
         static bool m_TlgrInProgress = false;
+        static readonly object m_TlgrLock = new object();
 
         public event EventHandler ConnectedToMg;
         public event EventHandler ComunicationTimeout;

@@ -54,10 +54,10 @@ namespace Util
 				{
 					writer.WriteStartElement("setting");
 					writer.WriteStartAttribute("name", string.Empty);
-					writer.WriteRaw(m_settings.GetKey(i));
+					writer.WriteString(m_settings.GetKey(i));
 					writer.WriteEndAttribute();
 					writer.WriteStartAttribute("value", string.Empty);
-					writer.WriteRaw(m_settings.Get(i));
+					writer.WriteString(m_settings.Get(i));
 					writer.WriteEndAttribute();
 					writer.WriteEndElement();
 				}

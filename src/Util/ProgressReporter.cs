@@ -83,11 +83,13 @@ namespace Util {
 			} else {
 				percentInRange = percent;
 			}
-			// The clamped value is stored only when reportChanged is true and it differs; with
-			// false, m_percent keeps its old value.
-			if (m_percent != percentInRange && reportChanged) {
+			// The clamped value is always stored; a change is reported only when reportChanged is
+			// true.
+			if (m_percent != percentInRange) {
 				m_percent = percentInRange;
-				RaiseChangedEvent();
+				if (reportChanged) {
+					RaiseChangedEvent();
+				}
 			}
 		}
 		public void SetPercent(float percent) {
