@@ -162,6 +162,15 @@ namespace IxtaBex.Tests
         }
 
         [Fact]
+        public void TextFromTheGetter_LoadsBackWithTimesAndSetpoints()
+        {
+            UserControlCarHeatingSelect picker = Picker(Picker("120|60|-5|2.5|1/11,31/12,31,6,30||||").valore);
+            Assert.Equal("120 60 -5.0 2.5", Ui.Text(picker, "labelTime1") + " " + Ui.Text(picker, "labelTime2") + " "
+                + Ui.Text(picker, "labelSetPoint1") + " " + Ui.Text(picker, "labelSetPoint2"));
+            Assert.Equal("120|60|-50|25|1/11,31/12,31,6,30|||||", picker.valore);
+        }
+
+        [Fact]
         public void DayMasks_MapMondayToSundayOnBitsOneTo64()
         {
             UserControlCarHeatingSelect picker = Picker("30|20|0|0|1/1,1/1,1,0,0|1/1,1/1,2,0,0|1/1,1/1,4,0,0|1/1,1/1,8,0,0|1/1,1/1,240,0,0");

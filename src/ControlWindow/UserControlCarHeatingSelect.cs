@@ -335,16 +335,18 @@ namespace ControlWindow
                 if (!String.IsNullOrEmpty(m_AllFormSettingsForCarHeating))
                 {
                     string[] strQuestionSplit = m_AllFormSettingsForCarHeating.Split('|');
-                    // Only a string of exactly nine fields updates the times, setpoints and their
-                    // labels. With any other count they keep their previous values, but setRTCData
-                    // still receives the split fields.
-                    if (strQuestionSplit.Length == 9)
+                    // The controller's text has nine fields with the setpoints in degrees; the
+                    // getter's own text has one more, empty, field and the setpoints in tenths.
+                    // With any other count the times and setpoints keep their previous values, but
+                    // setRTCData still receives the split fields.
+                    if (strQuestionSplit.Length == 9 || strQuestionSplit.Length == 10)
                     {
+                        double setpointScale = strQuestionSplit.Length == 10 ? 10.0 : 1.0;
                         time1 = Convert.ToDouble(strQuestionSplit[0]);
                         time2 = Convert.ToDouble(strQuestionSplit[1]);
                         
-                        setpoint1 = Convert.ToDouble(strQuestionSplit[2]);
-                        setpoint2 = Convert.ToDouble(strQuestionSplit[3]);
+                        setpoint1 = Convert.ToDouble(strQuestionSplit[2]) / setpointScale;
+                        setpoint2 = Convert.ToDouble(strQuestionSplit[3]) / setpointScale;
                         // Setpoints are shown with one decimal. The times are shown rounded to a
                         // whole number, so 1.6 is shown as "2".
                         labelSetPoint1.Text = setpoint1.ToString("0.0");
