@@ -153,6 +153,14 @@ namespace IxtaBex.Tests
         }
 
         [Fact]
+        public void TimerPicker_StepsFromZeroBeforeAValueIsSet()
+        {
+            IxtaBex.ControlWindow.UserControlTimerSelect picker = new IxtaBex.ControlWindow.UserControlTimerSelect();
+            Ui.Press(picker, "buttonUpMinutes");
+            Assert.Equal(60, picker.valore);
+        }
+
+        [Fact]
         public void CalendarPicker_KeepsTheDayWithinTheMonthAndTheYearWithinRange()
         {
             UserControlCalendarSelect picker = new UserControlCalendarSelect();

@@ -242,6 +242,7 @@ namespace IxtaBex.ControlWindow
         {
             // This call is required by the Windows.Forms Designer.
             InitializeComponent();
+            valore = 0;
         }
 
         public double valore
