@@ -161,6 +161,22 @@ namespace IxtaBex.Tests
         }
 
         [Fact]
+        public void Clock_SendsOnlyHoursAndMinutesOfTheDay()
+        {
+            Ui.ShowDialog(new IxtaBex.TPForm.Clock(), f =>
+            {
+                NumericUpDown hour = Ui.Find<NumericUpDown>(f, "set_hour"), minutes = Ui.Find<NumericUpDown>(f, "set_min");
+                hour.Value = 23;
+                minutes.Value = 59;
+                hour.UpButton();
+                minutes.UpButton();
+                Ui.Click(Ui.Find<Button>(f, "button1"));
+            });
+            int[] sent = TouchPanel.CommonData.CommonDataInfo.Instance.GetNewDateAndTimeForController();
+            Assert.Equal("23:59", sent[0] + ":" + sent[1]);
+        }
+
+        [Fact]
         public void CalendarPicker_KeepsTheDayWithinTheMonthAndTheYearWithinRange()
         {
             UserControlCalendarSelect picker = new UserControlCalendarSelect();

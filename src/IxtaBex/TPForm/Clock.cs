@@ -71,8 +71,7 @@ namespace IxtaBex.TPForm
 
 		private void Clock_Load(object sender, System.EventArgs e)
 		{
-			// The spinners keep their default range of 0 to 100, so any hour or minute in that
-			// range can be sent.
+			// The spinners range over the hours and minutes of a day, 0 to 23 and 0 to 59.
 			set_hour.Value=DateTime.Now.Hour;
 			set_min.Value=DateTime.Now.Minute;
 		}
@@ -109,6 +108,7 @@ namespace IxtaBex.TPForm
 			// set_min
 			// 
 			this.set_min.Location = new System.Drawing.Point(360, 31);
+			this.set_min.Maximum = new decimal(new int[] {59, 0, 0, 0});
 			this.set_min.Name = "set_min";
 			this.set_min.Size = new System.Drawing.Size(61, 24);
 			this.set_min.TabIndex = 1;
@@ -116,6 +116,7 @@ namespace IxtaBex.TPForm
 			// set_hour
 			// 
 			this.set_hour.Location = new System.Drawing.Point(293, 31);
+			this.set_hour.Maximum = new decimal(new int[] {23, 0, 0, 0});
 			this.set_hour.Name = "set_hour";
 			this.set_hour.Size = new System.Drawing.Size(61, 24);
 			this.set_hour.TabIndex = 2;
