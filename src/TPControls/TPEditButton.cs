@@ -103,10 +103,27 @@ namespace TPControls
         /// </summary>
         private void CurrentSetInvalidate(object state)
         {
-            DelegateChangeForeColor delInvalidate = new DelegateChangeForeColor(MethotDelgate);
-            // The pages may have closed since the setpoint was sent.
-            if (this.IsHandleCreated)
-                this.Invoke(delInvalidate, null);
+            try
+            {
+                DelegateChangeForeColor delInvalidate = new DelegateChangeForeColor(MethotDelgate);
+                // The pages may have closed since the setpoint was sent.
+                if (this.IsHandleCreated)
+                    this.Invoke(delInvalidate, null);
+            }
+            catch (Exception objException)
+            {
+                m_log.Catastrophic("CurrentSetInvalidate", objException.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The timer would otherwise outlive the button and call back on it.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (InvalidateCurrentSetTimer != null)
+                InvalidateCurrentSetTimer.Dispose();
+            base.Dispose(disposing);
         }
 
         /// <summary>
