@@ -48,7 +48,7 @@ namespace TPControls
                 startUrl.FileName = "iesample.exe";
                 startUrl.UseShellExecute = false;
                 startUrl.Arguments = m_TargetUrl;
-                Process.Start(startUrl);
+                Process.Start(startUrl).Dispose();
             }
             catch (Exception ex)
             {
