@@ -204,6 +204,19 @@ namespace IxtaBex.Tests
         }
 
         [Fact]
+        public void StaticImage_LoadsAnImageThatOthersMayOnlyRead()
+        {
+            string path = Png("held.png", Color.Blue);
+            // Open for reading and shared for reading only, as a read-only file is to everyone but
+            // root.
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                TPStaticImage image = new TPStaticImage(path, 8, 8, 0, 0);
+                Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)image.Image).GetPixel(1, 1).ToArgb());
+            }
+        }
+
+        [Fact]
         public void ValueLabel_ScalesByItsSignalData()
         {
             string[] data = { "-30,60,0,C", "-30,60,0,C", "0,50,0,C", "10,1000,2,Pa", "1,1000,2,Pa", "1,1000,3,Lux", "-20,0,0,C", "0,10,0,bar" };

@@ -56,16 +56,18 @@ namespace TPControls
                             grp.DrawImage(bmpBg, new Rectangle(0, 0, this.Size.Width, this.Size.Height), new Rectangle(this.Location.X, this.Location.Y, this.Size.Width, this.Size.Height), GraphicsUnit.Pixel);
                             // The text is baked into the bitmap, so later changes to Text or Font
                             // are not shown by the picture.
-                            grp.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), new Rectangle(0, 0, this.Size.Width, this.Size.Height));
+                            using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                                grp.DrawString(this.Text, this.Font, brush, new Rectangle(0, 0, this.Size.Width, this.Size.Height));
                             grp.Dispose();
                             bmpBg.Dispose();
+                            m_StaticLabelBgParent.Image.Dispose();
                             m_StaticLabelBgParent.Image = m_BmpText;
                         }
 
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
+                        m_log.Catastrophic("TPStaticLabel", ex.ToString());
                     }
 
                     // After about one second, the tick brings the picture to the front once and
@@ -115,9 +117,9 @@ namespace TPControls
                     // The picture shares the label's bounds, so bringing it to the front covers
                     // the label itself.
                     m_StaticLabelBgParent.BringToFront();
-                    m_LabelDrawTimer.Enabled = false;
-                    m_LabelDrawTimer.Dispose();
                 }
+                m_LabelDrawTimer.Enabled = false;
+                m_LabelDrawTimer.Dispose();
             }
             catch (Exception ex)
             {
@@ -150,13 +152,15 @@ namespace TPControls
                 {
                     // The bytes are copied into memory so that the file handle is released when
                     // this block ends.
-                    using (FileStream fileStream = new FileStream(imagePath, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(imagePath, FileMode.Open, FileAccess.Read))
                     {
                         Byte[] imgArray = new Byte[fileStream.Length];
                         fileStream.Read(imgArray, 0, (int)fileStream.Length);
                         using (MemoryStream ms = new MemoryStream(imgArray))
                         {
-                            this.Image = new Bitmap(ms);
+                            // A bitmap needs its stream while it lives, so the picture is a copy.
+                            using (Bitmap loaded = new Bitmap(ms))
+                                this.Image = new Bitmap(loaded);
                             ms.Close();
                         }
                         fileStream.Close();
