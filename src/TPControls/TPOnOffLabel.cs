@@ -245,6 +245,18 @@ namespace TPControls
         }
 
         /// <summary>
+        /// The source signal and the timer outlive the label, so the label lets go of both.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (m_sourceSignal != null)
+                m_sourceSignal.stateChanged -= new StateObject.ChangeStateEventHandler(this.SourceSignal_stateChanged);
+            if (m_timer != null)
+                m_timer.Dispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// Expects to run on the UI thread and, when a picture box exists, needs Parent set; the
         /// picture box is added to the parent on the first call only.
         /// </summary>

@@ -290,6 +290,16 @@ namespace TPControls
             }
         }
 
+        /// <summary>
+        /// The source signal outlives the label, so the label lets go of it.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (m_sourceSignal != null)
+                m_sourceSignal.stateChanged -= new MGControl.StateObject.ChangeStateEventHandler(SourceSignalStateChanged);
+            base.Dispose(disposing);
+        }
+
         void m_ValueDrawTimerTick(object sender, EventArgs e)
         {
             try 
