@@ -204,6 +204,27 @@ namespace IxtaBex.Tests
         }
 
         [Fact]
+        public void Labels_WithATransparentBackColorDrawTheirTextOnThePageImage()
+        {
+            string page = Png("page.png", Color.Green);
+            int transparent = Color.Transparent.ToArgb();
+            StateObject onOff = State("1,17");
+            StateObject value = State("1,18");
+            TPValueLabel valueLabel = new TPValueLabel(page, "", value, "0,100,0,%", Color.Black.ToArgb(), transparent, 60, 20, 2, 2, Font);
+            m_host.Controls.Add(new TPOnOffLabel(page, "On", "Off", onOff, Color.Black.ToArgb(), transparent, Color.Red.ToArgb(), 60, 20, 1, 1, Font, false, false));
+            m_host.Controls.Add(valueLabel);
+            valueLabel.AddValueLabelToParent();
+            onOff.DigitalState = StateDigital.ON;
+            Func<Point, Bitmap> shown = at => (Bitmap)m_host.Controls.OfType<PictureBox>().Single(p => p.Location == at).Image;
+            Func<string> valueRow = () => string.Join(",", Enumerable.Range(0, 60).Select(x => shown(new Point(2, 2)).GetPixel(x, 10).ToArgb()));
+            string before = valueRow();
+            value.AnalinkValue = 129;
+            Assert.NotEqual(before, valueRow());
+            Assert.Equal(Color.Green.ToArgb(), shown(new Point(1, 1)).GetPixel(0, 0).ToArgb());
+            Assert.Equal(Color.Green.ToArgb(), shown(new Point(2, 2)).GetPixel(0, 0).ToArgb());
+        }
+
+        [Fact]
         public void Labels_LetGoOfTheirSourceSignalWhenTheirFormCloses()
         {
             StateObject onOff = State("1,19");

@@ -58,8 +58,8 @@ namespace TPControls
                 m_onText = onText;
                 m_offText = offText;
                 m_sourceSignal = sourceSignal;
-                // Colors arrive as packed ARGB ints; 0x00FFFFFF has alpha 0, so it is not equal to
-                // Color.Transparent and takes the solid-color branch.
+                // Colors arrive as packed ARGB ints; the check below compares ARGB values, because
+                // Color.FromArgb(0x00FFFFFF) never equals the named Color.Transparent.
                 ForeColor = Color.FromArgb(foreColor);
                 BackColor = Color.FromArgb(backColor);
                 // Kept so the timer can restore the base color when flashing is off.
@@ -82,7 +82,7 @@ namespace TPControls
                 }
                 // die Hintergrundfarbe des Labels auf Transparent gesetzt?
                 //
-                if (BackColor == Color.Transparent)
+                if (BackColor.ToArgb() == Color.Transparent.ToArgb())
                 {
                     // Bilderzustände berechnen, wenn ein Hintergrundbild vorhanden und gültig
                     //

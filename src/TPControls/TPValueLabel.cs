@@ -73,7 +73,7 @@ namespace TPControls
 
                 // Only transparent labels get the picture box. m_BgParent, m_BmpText and
                 // m_BmpBackGround are either all set or all null.
-                if (this.BackColor == Color.Transparent)
+                if (this.BackColor.ToArgb() == Color.Transparent.ToArgb())
                 {
                     try
                     {
@@ -176,7 +176,7 @@ namespace TPControls
             this.Text = TextValue;
             // m_BmpBackGround being non-null implies m_BgParent exists. The clean background is
             // repainted under the new text each time.
-            if ((this.BackColor == Color.Transparent) && (m_BmpBackGround != null))
+            if ((this.BackColor.ToArgb() == Color.Transparent.ToArgb()) && (m_BmpBackGround != null))
             {
                 m_BgParent.Image = m_BmpBackGround;
                 Graphics gr = Graphics.FromImage(m_BmpText);
