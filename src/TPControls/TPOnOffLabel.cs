@@ -151,15 +151,16 @@ namespace TPControls
                             BgBmp.Dispose();
 
                             // Hintergrund Control anzeigen
+                            m_BgParent.Image.Dispose();
                             m_BgParent.Image = m_BmpOffText;
                         }
                         #endregion
                     }
                     catch (Exception ex)
                     {
-                        // Any image error is swallowed here and the label carries on; m_BgParent
-                        // may already be set while the on and off bitmaps are still null.
-                        string msg = ex.Message;
+                        // An image error is logged and the label carries on; m_BgParent may
+                        // already be set while the on and off bitmaps are still null.
+                        m_log.Catastrophic("TPOnOffLabel", ex.ToString());
                     }
                 }
                 else

@@ -98,15 +98,17 @@ namespace TPControls
                             gr = Graphics.FromImage(m_BmpText);
                             gr.DrawImage(m_BmpBackGround, new Rectangle(0, 0, this.Size.Width, this.Size.Height),
                                 new Rectangle(0, 0, this.Size.Width, this.Size.Height), GraphicsUnit.Pixel);
-                            gr.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), new Rectangle(0, 0, this.Size.Width, this.Size.Height));
+                            using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                                gr.DrawString(this.Text, this.Font, brush, new Rectangle(0, 0, this.Size.Width, this.Size.Height));
                             gr.Dispose();
                             BmpPage.Dispose();
 
+                            m_BgParent.Image.Dispose();
                             m_BgParent.Image = m_BmpText;
                         }
                     }
                     catch (System.Exception exe) 
-                    { string tst = exe.Message; }
+                    { m_log.Catastrophic("TPValueLabel", exe.ToString()); }
                 }
 
                 // The delegate is called through Invoke, so the redraw runs on the control's
@@ -183,7 +185,8 @@ namespace TPControls
                 gr.Clear(Color.White);
                 gr.DrawImage(m_BmpBackGround, new Rectangle(0, 0, this.Size.Width, this.Size.Height),
                     new Rectangle(0, 0, this.Size.Width, this.Size.Height), GraphicsUnit.Pixel);
-                gr.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), new Rectangle(0, 0, this.Size.Width, this.Size.Height));
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    gr.DrawString(this.Text, this.Font, brush, new Rectangle(0, 0, this.Size.Width, this.Size.Height));
                 gr.Dispose();
                 m_BgParent.Image = m_BmpText;
             }
@@ -201,7 +204,7 @@ namespace TPControls
                 if (analinkValue >= 1)
                 {
                     if (analinkValue >= 2) analinkValue -= 2;
-                    if (analinkValue == 1) analinkValue--;
+                    else if (analinkValue == 1) analinkValue--;
                     switch (m_ScaleFactor)
                     {
                         case "2":
