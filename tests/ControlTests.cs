@@ -310,6 +310,8 @@ namespace IxtaBex.Tests
             TPActiveImage image = new TPActiveImage(Png("plain.png", Color.Blue), Png("on.png", Color.Green), Png("off.png", Color.Red), source, target, 20, 20, 5, 5);
             m_host.Controls.Add(image);
             Func<Color> shown = () => ((Bitmap)image.Image).GetPixel(1, 1);
+            Assert.Equal(Color.Blue.ToArgb(), shown().ToArgb());
+            source.DigitalState = StateDigital.OFF;
             Assert.Equal(Color.Red.ToArgb(), shown().ToArgb());
             source.DigitalState = StateDigital.ON;
             Assert.Equal(Color.Green.ToArgb(), shown().ToArgb());
@@ -324,6 +326,15 @@ namespace IxtaBex.Tests
             Assert.Equal(StateDigital.ON, whilePressed);
             Assert.Equal(StateDigital.OFF, target.DigitalState);
             Assert.Equal(new Point(5, 5), image.Location);
+
+            // Built while the source is ON, from files that another reader holds open for reading only.
+            source.DigitalState = StateDigital.ON;
+            string onPath = Png("on.png", Color.Green);
+            using (new FileStream(onPath, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                TPActiveImage built = new TPActiveImage(Png("plain.png", Color.Blue), onPath, Png("off.png", Color.Red), source, null, 20, 20, 5, 5);
+                Assert.Equal(Color.Green.ToArgb(), ((Bitmap)built.Image).GetPixel(1, 1).ToArgb());
+            }
         }
 
         [Fact]

@@ -57,19 +57,36 @@ namespace TPControls
 
 				SizeMode = PictureBoxSizeMode.StretchImage;
 
+				// Delegate per il Thread Safe
+				NewPicInBoxDelegate = new NewImageInPictureBox(ShowNewPicInBox);
+
+				//------------------------------------
+				// inizializza gli eventi
+				if (m_sourceSignal != null)
+				{
+					// Attached before the images load, so that an image that fails to load does
+					// not keep the control from following its signal. This handler stays attached
+					// for the control's lifetime and is removed in Dispose.
+					m_sourceSignal.stateChanged += new StateObject.ChangeStateEventHandler(SourceSignal_stateChanged);
+				}
+
 				//------------------------------------
 				// se c'é inizializza la barra del bitmap
 				if (File.Exists(m_imagePath))
 				{
 					// The file is read fully into a byte array so the FileStream is closed right
-					// after loading and the file is not kept open by the control.
-					using (FileStream fsSource = new FileStream(m_imagePath, FileMode.Open))
+					// after loading and the file is not kept open by the control. A bitmap needs
+					// its stream as long as it lives, so each image is a copy of the loaded one.
+					using (FileStream fsSource = new FileStream(m_imagePath, FileMode.Open, FileAccess.Read))
 					{
 						byte[] bytes = new byte[fsSource.Length];
 						fsSource.Read(bytes, 0, (int)fsSource.Length);
 						using (MemoryStream ms = new MemoryStream(bytes))
 						{
-							m_bitmapImage = new Bitmap(ms);
+							using (Bitmap loaded = new Bitmap(ms))
+							{
+								m_bitmapImage = new Bitmap(loaded);
+							}
 							ms.Close();
 						}
 						fsSource.Close();					
@@ -79,18 +96,21 @@ namespace TPControls
 				// PictureBox device OFF
 				if (File.Exists(m_imageOff))
 				{
-					using (FileStream fsSourceOff = new FileStream(m_imageOff, FileMode.Open))
+					using (FileStream fsSourceOff = new FileStream(m_imageOff, FileMode.Open, FileAccess.Read))
 					{
 						byte[] bytesImageOff = new byte[fsSourceOff.Length];
 						fsSourceOff.Read(bytesImageOff, 0, (int)fsSourceOff.Length);
 						using (MemoryStream ms = new MemoryStream(bytesImageOff))
 						{
-							m_bitmapOff = new Bitmap(ms);
+							using (Bitmap loaded = new Bitmap(ms))
+							{
+								m_bitmapOff = new Bitmap(loaded);
+							}
 							ms.Close();
 						}
 						fsSourceOff.Close();
-						// The OFF bitmap is the initial image. If that file is missing, nothing is
-						// shown until a state change finds a matching bitmap.
+						// The OFF bitmap is shown until the source's state picks another below. If
+						// that file is missing, nothing is shown until a state finds its bitmap.
 						Image = m_bitmapOff;
 					}
 				}
@@ -98,31 +118,28 @@ namespace TPControls
 				// PictureBox device ON
 				if (File.Exists(m_imageOn))
 				{
-					using (FileStream fsSourceOn = new FileStream(m_imageOn, FileMode.Open))
+					using (FileStream fsSourceOn = new FileStream(m_imageOn, FileMode.Open, FileAccess.Read))
 					{
 						byte[] bytesImageOn = new byte[fsSourceOn.Length];
 						fsSourceOn.Read(bytesImageOn, 0, (int)fsSourceOn.Length);
 						using (MemoryStream ms = new MemoryStream(bytesImageOn))
 						{
-							m_bitmapOn = new Bitmap(ms);
+							using (Bitmap loaded = new Bitmap(ms))
+							{
+								m_bitmapOn = new Bitmap(loaded);
+							}
 							ms.Close();
 						}
 						fsSourceOn.Close();
 					}
 				}
 				//------------------------------------
-				// inizializza gli eventi
+				// The image of the source's present state
 				if (m_sourceSignal != null)
 				{
-					// This handler stays attached for the control's lifetime and is removed in
-					// Dispose.
-					m_sourceSignal.stateChanged += new StateObject.ChangeStateEventHandler(SourceSignal_stateChanged);
 					SourceSignal_stateChanged(m_sourceSignal.Signal, m_sourceSignal.ParNumber,
 						m_sourceSignal.DigitalState, m_sourceSignal.AnalinkValue, m_sourceSignal.CarHeatingParameters);
 				}
-
-				// Delegate per il Thread Safe
-				NewPicInBoxDelegate = new NewImageInPictureBox(ShowNewPicInBox);
 
 				Invalidate();
 			}
@@ -148,19 +165,30 @@ namespace TPControls
 			//------------------------------------
 				try
 				{
-				// A state whose bitmap failed to load leaves the current image unchanged. Invoke
-				// runs the update on the UI thread and blocks the raising thread until it is done.
+				// A state whose bitmap failed to load leaves the current image unchanged. From
+				// another thread, Invoke runs the update on the UI thread and blocks the raising
+				// thread until it is done; on the control's own thread, or before it has a window,
+				// the image is set at once.
 				if (digitalState == StateDigital.ON && m_bitmapOn != null)
 				{
-					Invoke(NewPicInBoxDelegate, new object[] { m_bitmapOn });
+					if (InvokeRequired)
+						Invoke(NewPicInBoxDelegate, new object[] { m_bitmapOn });
+					else
+						ShowNewPicInBox(m_bitmapOn);
 				}
 				else if (digitalState == StateDigital.OFF && m_bitmapOff != null)
 				{
-					Invoke(NewPicInBoxDelegate, new object[] { m_bitmapOff });
+					if (InvokeRequired)
+						Invoke(NewPicInBoxDelegate, new object[] { m_bitmapOff });
+					else
+						ShowNewPicInBox(m_bitmapOff);
 				}
 				else if (digitalState == StateDigital.UNKNOWN && m_bitmapImage != null)
 				{
-					Invoke(NewPicInBoxDelegate, new object[] { m_bitmapImage });
+					if (InvokeRequired)
+						Invoke(NewPicInBoxDelegate, new object[] { m_bitmapImage });
+					else
+						ShowNewPicInBox(m_bitmapImage);
 				}
 			}
 			catch (Exception ex)
@@ -219,6 +247,15 @@ namespace TPControls
 					m_sourceSignal.stateChanged -= new StateObject.ChangeStateEventHandler(SourceSignal_stateChanged);
 				}
 				base.Dispose(disposing);
+				if (disposing)
+				{
+					if (m_bitmapImage != null)
+						m_bitmapImage.Dispose();
+					if (m_bitmapOn != null)
+						m_bitmapOn.Dispose();
+					if (m_bitmapOff != null)
+						m_bitmapOff.Dispose();
+				}
 			}
 			catch (Exception ex)
 			{
