@@ -404,6 +404,16 @@ namespace IxtaBex.Tests
             Ui.DoubleClick(page);
             Assert.Equal(new Rectangle(0, 0, full.Width, full.Height), form.Bounds);
             Assert.False(Util.CoreDLL.GetLastWindowsTaskBarSetting());
+
+            // Back to full screen from another page, whose background another reader holds open
+            // for reading only.
+            string back = Png("back.png", Color.Green);
+            PageHolder other;
+            using (new FileStream(back, FileMode.Open, FileAccess.Read, FileShare.Read))
+                other = holder.AddPage(1, "Other", Color.White.ToArgb(), back);
+            Ui.DoubleClick(page);
+            Ui.DoubleClick(other.Controls.OfType<PictureBox>().Single());
+            Assert.Equal(new Rectangle(0, 0, full.Width, full.Height), form.Bounds);
             form.ForceCloseForm();
         }
     }

@@ -36,7 +36,7 @@ namespace TPControls
                 {
                     try
                     {
-                        using (FileStream fileStream = new FileStream(m_backImage, FileMode.Open))
+                        using (FileStream fileStream = new FileStream(m_backImage, FileMode.Open, FileAccess.Read))
                         {
                             byte[] buffer = new byte[fileStream.Length];
                             fileStream.Read(buffer, 0, (int)fileStream.Length);
@@ -46,7 +46,12 @@ namespace TPControls
                                 pictureBox.Dock = DockStyle.Fill;
                                 pictureBox.SizeMode = PictureBoxSizeMode.Normal;
                                 pictureBox.Size = this.Size;
-                                pictureBox.Image = new Bitmap(memoryStream);
+                                // A bitmap needs its stream as long as it lives, so the picture
+                                // box gets a copy that does not depend on the stream closed below.
+                                using (Bitmap loaded = new Bitmap(memoryStream))
+                                {
+                                    pictureBox.Image = new Bitmap(loaded);
+                                }
                                 this.Controls.Add(pictureBox);
                                 // The picture box fills the panel and would receive the touches,
                                 // so the double-click handler goes on it. Without an image it goes
@@ -79,10 +84,10 @@ namespace TPControls
         }
 
         /// <summary>
-        /// The size saved on switching to windowed mode. Each page keeps its own, and it stays
-        /// empty until that switch has run on this page.
+        /// The size of the shared page form saved on switching to windowed mode. All pages share
+        /// it, so the switch back may be made on another page.
         /// </summary>
-        Size CurrentSize;
+        static Size CurrentSize;
 
         /// <summary>
         /// Toggles the shared page form between borderless full screen at the saved size and a
