@@ -55,7 +55,7 @@ namespace TPControls
         {
             try
             {
-                if (m_pageMode != PageMode.TABPAGE)
+                if (pageMode != PageMode.TABPAGE)
                 {
                     sizeY -= 14;
                 }
@@ -158,9 +158,9 @@ namespace TPControls
 
         void m_tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Stores the tab index, which equals the page number only when pages were added in
-            // number order from zero.
-            m_CurrentPage = m_tabControl.SelectedIndex;
+            // Tab pages are added in the order of m_pages, so the tab index finds the page and
+            // its number.
+            m_CurrentPage = m_pages[m_tabControl.SelectedIndex].PageNo;
         }
 
         /// <summary>
@@ -175,8 +175,13 @@ namespace TPControls
                 // In tab page mode we just change tab 
                 if (m_pageMode == PageMode.TABPAGE)
                 {
-                    // The page number is used as a tab index here, under the same ordering rule.
-                    m_tabControl.SelectedIndex = pageNo;
+                    // The tab of the page with this number, as tab pages are added in the order
+                    // of m_pages; with no page of this number the tab does not change.
+                    foreach (PageHolder page in m_pages)
+                    {
+                        if (page.PageNo == pageNo)
+                            m_tabControl.SelectedIndex = m_pages.IndexOf(page);
+                    }
                 }
                 // In page mode is more complicated, since we need to remove the old controls on the form
                 else if (m_pageMode == PageMode.SINGLEPAGE)
