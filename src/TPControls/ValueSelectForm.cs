@@ -153,6 +153,7 @@ namespace TPControls {
             Brush brushBack = new SolidBrush(Parent.BackColor);
 
             g.FillRectangle(brushBack, this.ClientRectangle);
+            brushBack.Dispose();
 
             // Get requested image from the image manager
             Bitmap bmp = ImageManager.GetInstance().GetImage(m_image);
@@ -171,7 +172,9 @@ namespace TPControls {
                 // Equal low and high keys make exactly that one colour transparent.
                 ia.SetColorKey(m_transparentColor, m_transparentColor);
                 g.DrawImage(bmp, r, 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, ia);
+                ia.Dispose();
             }
+            g.Dispose();
 
             pe.Graphics.DrawImage(m_bmpOffscreen, 0, 0);
 
