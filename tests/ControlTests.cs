@@ -234,18 +234,10 @@ namespace IxtaBex.Tests
             page.Controls.Add(new TPValueLabel("", "", value, "0,100,0,%", Color.Black.ToArgb(), Color.White.ToArgb(), 60, 20, 0, 30, Font));
             page.Show();
             page.Close();
-            bool debug = Util.CoreDLL.Get_DEBUG_ENABLED();
-            Util.CoreDLL.Set_DEBUG_ENABLED(true);
-            Util.Log log = Util.LogManager.GetLogger("Tests.Labels");
-            string start = "closed labels " + Guid.NewGuid();
-            log.Error("Test", start);
-            onOff.DigitalState = StateDigital.ON;
-            value.AnalinkValue = 129;
-            log.Error("Test", "end of " + start);
-            string text = TestPaths.WaitForLog("end of " + start, 3000);
-            Util.CoreDLL.Set_DEBUG_ENABLED(debug);
-            // A label that still listened would log its failed update here.
-            Assert.DoesNotContain("SourceSignal", text.Substring(text.IndexOf(start)));
+            Func<StateObject, Delegate> listeners = state => (Delegate)typeof(StateObject).GetField("stateChanged",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(state);
+            Assert.Null(listeners(onOff));
+            Assert.Null(listeners(value));
         }
 
         [Fact]
