@@ -319,7 +319,9 @@ namespace TouchPanel
             if (m_SourceObjects.Count != 0)
             {
                 m_SourceObjPageIndex.Add(m_SourceObjects.Count - 1);
-				m_SourceObjCounterHigh = MGControl.ObjectListOnPage.Instance.Pages[m_PageNumberToGetSourceObjFor].Count;
+				// The pages need not be numbered from 0, and a number without signals has no list.
+				if (MGControl.ObjectListOnPage.Instance.Pages.ContainsKey(m_PageNumberToGetSourceObjFor))
+					m_SourceObjCounterHigh = MGControl.ObjectListOnPage.Instance.Pages[m_PageNumberToGetSourceObjFor].Count;
             }
             else
             {
