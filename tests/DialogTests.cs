@@ -119,6 +119,9 @@ namespace IxtaBex.Tests
         public void TimerPicker_PartsStopAtTheirLimitsWithoutCarryOrBorrow()
         {
             IxtaBex.ControlWindow.UserControlTimerSelect picker = new IxtaBex.ControlWindow.UserControlTimerSelect();
+            // Before any value is set, a step starts from zero.
+            Ui.Press(picker, "buttonUpMinutes");
+            Assert.Equal(60, picker.valore);
             picker.valore = 3600;
             Ui.Press(picker, "buttonDownMinutes");
             Ui.Press(picker, "buttonDownSeconds");
@@ -150,14 +153,6 @@ namespace IxtaBex.Tests
             Assert.Equal(4 * 86400, picker.valore);
             Ui.Find<CheckBox>(picker, "m_CB_Wed").Checked = false;
             Assert.False(someChecked);
-        }
-
-        [Fact]
-        public void TimerPicker_StepsFromZeroBeforeAValueIsSet()
-        {
-            IxtaBex.ControlWindow.UserControlTimerSelect picker = new IxtaBex.ControlWindow.UserControlTimerSelect();
-            Ui.Press(picker, "buttonUpMinutes");
-            Assert.Equal(60, picker.valore);
         }
 
         [Fact]

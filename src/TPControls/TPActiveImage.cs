@@ -152,8 +152,16 @@ namespace TPControls
 		///////////////////////////////////////////
 		// Metodo per il delagate Thread Safe
 		// 
+		// From another thread, Invoke runs it again on the UI thread and blocks the raising
+		// thread until it is done; on the control's own thread, or before it has a window, the
+		// image is set at once.
 		public void ShowNewPicInBox(System.Drawing.Image NewImage)
 		{
+			if (InvokeRequired)
+			{
+				Invoke(NewPicInBoxDelegate, new object[] { NewImage });
+				return;
+			}
 			Image = NewImage;
 		}
 
@@ -165,30 +173,18 @@ namespace TPControls
 			//------------------------------------
 				try
 				{
-				// A state whose bitmap failed to load leaves the current image unchanged. From
-				// another thread, Invoke runs the update on the UI thread and blocks the raising
-				// thread until it is done; on the control's own thread, or before it has a window,
-				// the image is set at once.
+				// A state whose bitmap failed to load leaves the current image unchanged.
 				if (digitalState == StateDigital.ON && m_bitmapOn != null)
 				{
-					if (InvokeRequired)
-						Invoke(NewPicInBoxDelegate, new object[] { m_bitmapOn });
-					else
-						ShowNewPicInBox(m_bitmapOn);
+					ShowNewPicInBox(m_bitmapOn);
 				}
 				else if (digitalState == StateDigital.OFF && m_bitmapOff != null)
 				{
-					if (InvokeRequired)
-						Invoke(NewPicInBoxDelegate, new object[] { m_bitmapOff });
-					else
-						ShowNewPicInBox(m_bitmapOff);
+					ShowNewPicInBox(m_bitmapOff);
 				}
 				else if (digitalState == StateDigital.UNKNOWN && m_bitmapImage != null)
 				{
-					if (InvokeRequired)
-						Invoke(NewPicInBoxDelegate, new object[] { m_bitmapImage });
-					else
-						ShowNewPicInBox(m_bitmapImage);
+					ShowNewPicInBox(m_bitmapImage);
 				}
 			}
 			catch (Exception ex)
