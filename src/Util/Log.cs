@@ -270,7 +270,7 @@ namespace Util {
 						writer.Flush();
 					} finally {
 						if (writer != null) {
-							((IDisposable) writer).Dispose();
+							writer.Dispose();
 						}
 					}
 				}
