@@ -11,7 +11,7 @@ namespace MGControl {
         /// <param name="digitalState">Digital State array</param>
         /// <param name="analinkValue">Analink analog value</param>
         /// <param name="carHeatingVale">Car Heating value</param>
-        public delegate void ChangeStateEventHandler(String signal,String m_parNumb, StateDigital digitalState,double analinkValue,String carHeatingValue);
+        public delegate void ChangeStateEventHandler(String signal,String parNumb, StateDigital digitalState,double analinkValue,String carHeatingValue);
         /// <summary>
         /// Event cnneced to a state change event
         /// </summary>
