@@ -343,13 +343,13 @@ namespace MGConfig
 								{
 									if (arr.Length == 2)
 									{
-										string[] arr2 = arr[1].Split(',');
-										if (arr2.Length == 2)
+										string[] xy = arr[1].Split(',');
+										if (xy.Length == 2)
 										{
-											mgTouchModule.ScreenResolutionX = Convert.ToInt32(arr2[0]);
+											mgTouchModule.ScreenResolutionX = Convert.ToInt32(xy[0]);
 											// The parsed height gets 14 added. For example,
 											// "ScreenSize=320,240" gives 320 by 254.
-											mgTouchModule.ScreenResolutionY = Convert.ToInt32(arr2[1]) + 14;
+											mgTouchModule.ScreenResolutionY = Convert.ToInt32(xy[1]) + 14;
 										}
 										else
 										{
@@ -563,12 +563,12 @@ namespace MGConfig
 								{
 									if (arr.Length == 2)
 									{
-										string[] arr2 = arr[1].Split(',');
+										string[] xy = arr[1].Split(',');
 
-										if (arr2.Length == 2)
+										if (xy.Length == 2)
 										{
-											mgObject.PositionX = Convert.ToInt32(arr2[0]);
-											mgObject.PositionY = Convert.ToInt32(arr2[1]);
+											mgObject.PositionX = Convert.ToInt32(xy[0]);
+											mgObject.PositionY = Convert.ToInt32(xy[1]);
 										}
 										else
 										{
@@ -586,11 +586,11 @@ namespace MGConfig
 								{
 									if (arr.Length == 2)
 									{
-										string[] arr2 = arr[1].Split(',');
-										if (arr2.Length == 2)
+										string[] xy = arr[1].Split(',');
+										if (xy.Length == 2)
 										{
-											mgObject.SizeX = Convert.ToInt32(arr2[0]);
-											mgObject.SizeY = Convert.ToInt32(arr2[1]);
+											mgObject.SizeX = Convert.ToInt32(xy[0]);
+											mgObject.SizeY = Convert.ToInt32(xy[1]);
 										}
 										else
 										{
