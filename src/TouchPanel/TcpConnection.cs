@@ -84,7 +84,7 @@ namespace TouchPanel
         private bool TryConnect(int TryCounter, int timeoutLimit)
         {
             int tryCnt = 0;
-            bool mgAnswer = false;
+            bool noAnswer = false;
             Byte[] payload = null;
 
             while (tryCnt < TryCounter)
@@ -132,7 +132,7 @@ namespace TouchPanel
                     if (CoreDLL.Get_DEBUG_ENABLED()) 
                         Console.WriteLine("New data received!");
 
-                    mgAnswer = false;
+                    noAnswer = false;
                 }
 				catch
 				{
@@ -140,21 +140,21 @@ namespace TouchPanel
 					
                     Application.DoEvents();   
 
-                    mgAnswer = true;
+                    noAnswer = true;
                 }
 
 				//stop one shot timer
 				m_MgCommTimeOutTimer.Change(-1, -1);               
 								 
 				//evaluate MG answer for TouchScreen
-				if (!mgAnswer)
+				if (!noAnswer)
 				{
-					string st = System.Text.Encoding.Default.GetString(payload, 0, payload.Length);
+					string answer = System.Text.Encoding.Default.GetString(payload, 0, payload.Length);
 
-					if (st.StartsWith("TouchScreen:") == true)
+					if (answer.StartsWith("TouchScreen:") == true)
 					{ // Antwort vom Datagram OK
 						//Parse answer
-						m_ConnectionName = st.Remove(0, 12);
+						m_ConnectionName = answer.Remove(0, 12);
 						m_IpAddrFromUdp = m_MgIpEndPoint.Address.ToString();
 						m_PortNumberFromUdp = m_MgIpEndPoint.Port;
 
