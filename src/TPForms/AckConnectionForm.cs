@@ -75,8 +75,8 @@ namespace TPForms
 			#region Connection Time out (AutoConnect)
 
 			// Timeout to get the Touch Panel Dialog connection response
-			TimeoutResponseTimer = new System.Threading.Timer ( new TimerCallback(TimeOutEvent), null, -1 , -1 );
-			// The timer is created stopped (-1) and then started at 1 s intervals once the form
+			TimeoutResponseTimer = new System.Threading.Timer ( new TimerCallback(TimeOutEvent), null, Timeout.Infinite , Timeout.Infinite );
+			// The timer is created stopped (Timeout.Infinite) and then started at 1 s intervals once the form
 			// has loaded, so it never calls into a form that has no window handle.
 			TimeoutResponseTimer.Change (1000, 1000);
 

@@ -120,7 +120,7 @@ namespace TouchPanel
 				}
 				
 				//start one shot timer for 1s timeout as default
-                this.m_MgCommTimeOutTimer.Change(timeoutLimit, -1);
+                this.m_MgCommTimeOutTimer.Change(timeoutLimit, Timeout.Infinite);
 
                 //wait for MG answer
                 try
@@ -144,7 +144,7 @@ namespace TouchPanel
                 }
 
 				//stop one shot timer
-				m_MgCommTimeOutTimer.Change(-1, -1);               
+				m_MgCommTimeOutTimer.Change(Timeout.Infinite, Timeout.Infinite);               
 								 
 				//evaluate MG answer for TouchScreen
 				if (!noAnswer)
@@ -356,7 +356,7 @@ namespace TouchPanel
         private void RaiseCommunicationTimeoutEvent()
         {
             //Stop communication if it is pending
-            m_MgCommTimeOutTimer.Change(-1, -1);
+            m_MgCommTimeOutTimer.Change(Timeout.Infinite, Timeout.Infinite);
 
             ComunicationTimeout(this, EventArgs.Empty);
         }
@@ -409,7 +409,7 @@ namespace TouchPanel
         /// <param name="state">The state.</param>
         public void MgCommTimeOutEvent(object state)
         {
-            m_MgCommTimeOutTimer.Change(-1, -1);
+            m_MgCommTimeOutTimer.Change(Timeout.Infinite, Timeout.Infinite);
 
             if (CoreDLL.Get_DEBUG_ENABLED()) 
                 Console.WriteLine("TCP Comunication timeout event");
@@ -507,7 +507,7 @@ namespace TouchPanel
 			
 			m_CommErrors = false;
 			
-			m_MgCommTimeOutTimer = new System.Threading.Timer(MgCommTimeOutEvent, null, -1, -1);
+			m_MgCommTimeOutTimer = new System.Threading.Timer(MgCommTimeOutEvent, null, Timeout.Infinite, Timeout.Infinite);
 			
 			m_MgConnectionThread.Start();
 		}
