@@ -1509,20 +1509,20 @@ namespace TouchPanel
 
             success = m_BinReader.ReadBoolean();     //TCP/IP CHECK Function
 
-            String ConfigDir = m_BinReader.ReadString();
+            String ValueList = m_BinReader.ReadString();
             m_TlgrInProgress = false;
-            string[] FNCtemp = ConfigDir.Split('/');
+            string[] ValueTexts = ValueList.Split('/');
 
-            for (int i = 0; i < FNCtemp.Length - 1; i++)
+            for (int i = 0; i < ValueTexts.Length - 1; i++)
             {
-                string[] FNCtemp2 = FNCtemp[i].Split('|');
-                if (FNCtemp2.Length == 9)
+                string[] ValueParts = ValueTexts[i].Split('|');
+                if (ValueParts.Length == 9)
                 {
-                    FunctionValue.Add(FNCtemp[i]);
+                    FunctionValue.Add(ValueTexts[i]);
                 }
                 else
                 {
-                    FunctionValue.Add((Convert.ToUInt32(FNCtemp[i])));
+                    FunctionValue.Add((Convert.ToUInt32(ValueTexts[i])));
                 }
             }
 
