@@ -533,7 +533,7 @@ namespace TouchPanel
         /// </summary>
         private void MgConnectionMainThread()
         {
-            string FNCs = "";
+            string signal = "";
             uint receivedConfigKey = 0x00000000;
             uint configKey = 0x00000000;
             uint[] manageBuffer = new uint[2];
@@ -681,8 +681,8 @@ namespace TouchPanel
                                         int tmpWorkCounter = 0;
 
                                         #region Signal polling
-                                        Boolean m_StateInvokedSucessfully = false;
-                                        while (m_StateInvokedSucessfully == false)
+                                        Boolean pollingDone = false;
+                                        while (pollingDone == false)
                                         {
                                             if (NewCounterIndex != -1)
                                             {
@@ -706,8 +706,8 @@ namespace TouchPanel
                                                     MGControl.StateObject stateInWork = MGControl.StateHolder.Instance.DicStateObjects[signalInPage];
 
 
-                                                    FNCs = stateInWork.Signal;
-                                                    string[] Data = FNCs.Split(',');
+                                                    signal = stateInWork.Signal;
+                                                    string[] Data = signal.Split(',');
                                                     String Parametri = "";
                                                     try
                                                     {
@@ -715,25 +715,25 @@ namespace TouchPanel
                                                         {
                                                             case "Touch_SignalLabel": Parametri += "A,";
                                                                                     Parametri += Data[1].ToString();
-                                                                                    Parametri += "/" + FNCs;
+                                                                                    Parametri += "/" + signal;
                                                                 break;
 
                                                             case "Touch_ValueLabel": Parametri += "B,";
                                                                 Parametri += Data[1].ToString() + ",";
                                                                 Parametri += "0";
-                                                                Parametri += "/" + FNCs;
+                                                                Parametri += "/" + signal;
                                                                 break;
 
                                                             case "Touch_SignalImage": Parametri += "C,";
                                                                 Parametri += Data[1].ToString();
-                                                                Parametri += "/" + FNCs;
+                                                                Parametri += "/" + signal;
                                                                 break;
 
                                                             case "Touch_ValueSet": Parametri += "D,";
                                                                 Parametri += Data[0].ToString() + ",";
                                                                 Parametri += Data[1].ToString() + ",";
                                                                 Parametri += Data[2].ToString();
-                                                                Parametri += "/" + FNCs;
+                                                                Parametri += "/" + signal;
                                                                 break;
 
                                                             case "Touch_ValueSetCarHeating":
@@ -779,7 +779,7 @@ namespace TouchPanel
 
                                                         IndiceOggettoPerRichiestaInserito = 0;
                                                         multipleData.Clear();
-                                                        m_StateInvokedSucessfully = true;
+                                                        pollingDone = true;
                                                     }
 
                                                     m_SourceObjCounter++;
@@ -795,12 +795,12 @@ namespace TouchPanel
                                                     // A page without signals, or a counter past its
                                                     // end: nothing to poll now, start again at the first.
                                                     m_SourceObjCounter = m_SourceObjCounterLow;
-                                                    m_StateInvokedSucessfully = true;
+                                                    pollingDone = true;
                                                 }
                                             }
                                             else
                                             {
-                                                m_StateInvokedSucessfully = true;
+                                                pollingDone = true;
                                             }
                                         }
                                         #endregion
