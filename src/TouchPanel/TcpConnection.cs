@@ -714,37 +714,37 @@ namespace TouchPanel
                                                         switch (stateInWork.TpObjectType)
                                                         {
                                                             case "Touch_SignalLabel": Parametri += "A,";
-                                                                                    Parametri += Data[1].ToString();
+                                                                                    Parametri += Data[1];
                                                                                     Parametri += "/" + signal;
                                                                 break;
 
                                                             case "Touch_ValueLabel": Parametri += "B,";
-                                                                Parametri += Data[1].ToString() + ",";
+                                                                Parametri += Data[1] + ",";
                                                                 Parametri += "0";
                                                                 Parametri += "/" + signal;
                                                                 break;
 
                                                             case "Touch_SignalImage": Parametri += "C,";
-                                                                Parametri += Data[1].ToString();
+                                                                Parametri += Data[1];
                                                                 Parametri += "/" + signal;
                                                                 break;
 
                                                             case "Touch_ValueSet": Parametri += "D,";
-                                                                Parametri += Data[0].ToString() + ",";
-                                                                Parametri += Data[1].ToString() + ",";
-                                                                Parametri += Data[2].ToString();
+                                                                Parametri += Data[0] + ",";
+                                                                Parametri += Data[1] + ",";
+                                                                Parametri += Data[2];
                                                                 Parametri += "/" + signal;
                                                                 break;
 
                                                             case "Touch_ValueSetCarHeating":
                                                                 Parametri += "E,";
-                                                                Parametri += Data[0].ToString() + ",";
+                                                                Parametri += Data[0] + ",";
                                                                 Parametri += "5,";
-                                                                Parametri += Data[2].ToString();
+                                                                Parametri += Data[2];
                                                                 Parametri += "/";
-                                                                Parametri += Data[0].ToString() + ",";
+                                                                Parametri += Data[0] + ",";
                                                                 Parametri += "5,";
-                                                                Parametri += Data[2].ToString(); ;
+                                                                Parametri += Data[2];
                                                                 break;
 
                                                             default: break;
