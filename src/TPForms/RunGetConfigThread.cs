@@ -208,7 +208,7 @@ namespace TPForms
         /// </summary>
         private void GetConfFileThread()
         {
-            Boolean ConfigResult = false;
+            Boolean ConfigFailed = false;
             Boolean ConfigChanged = false;
             UInt32 ConfigKey = 0;
             uint[] KeyAndSequenceNo = new uint[2];
@@ -336,16 +336,16 @@ namespace TPForms
                     }
                     else
                     {
-                        // This failure branch sets ConfigResult to true, and the dialog is then
-                        // closed with !ConfigResult.
-                        ConfigResult = true;
+                        // This failure branch sets ConfigFailed to true, and the dialog is then
+                        // closed with !ConfigFailed.
+                        ConfigFailed = true;
                         ShowNewTestInFormLabel("ERROR: Did not get the Configuration!");
                         ShowNewProgressInFormBar(100);
                     }
                 }
                 else
                 {
-                    ConfigResult = true;
+                    ConfigFailed = true;
                 }
 
                 Thread.Sleep(200);
@@ -358,7 +358,7 @@ namespace TPForms
 
             // The value passed here becomes the dialog's result, so RunGetConfFileThread returns
             // true only when this argument is true.
-            CloseProgressDialog(!ConfigResult);
+            CloseProgressDialog(!ConfigFailed);
         }
 
         #endregion
@@ -419,7 +419,7 @@ namespace TPForms
         /// </summary>
         private void GetGraphicFilesThread()
         {
-            Boolean ConfigResult = false;
+            Boolean FilesFailed = false;
             string FileNameFromTP;
 
             while (m_FormLoaded == false)
@@ -482,7 +482,7 @@ namespace TPForms
                 CoreDLL.ShowTaskBar();
             }
 
-            CloseProgressDialog(!ConfigResult);
+            CloseProgressDialog(!FilesFailed);
         }
 
         /// <summary>
