@@ -292,8 +292,8 @@ namespace TPForms
                 // configuration.
                 if (m_MgConfigDir != String.Empty)
                 {
-                    string Source = Directories.AppConfPath + @"\Touch.cfg";
-                    ShowNewTestInFormLabel("Get file: " + Source);
+                    string LocalPath = Directories.AppConfPath + @"\Touch.cfg";
+                    ShowNewTestInFormLabel("Get file: " + LocalPath);
                     ShowNewProgressInFormBar(40);
                     Thread.Sleep(200);
 
@@ -302,9 +302,9 @@ namespace TPForms
                     Thread.Sleep(200);
 
                     // Transfer the Touch.cfg file.
-                    string Desstination = m_MgConfigDir + @"\Touch.cfg";
+                    string ControllerPath = m_MgConfigDir + @"\Touch.cfg";
                     // The controller path is the first argument and the local path the second.
-                    if (TcpConnection.Instance.CMD_GetTouchPanelFile(Desstination, Source))
+                    if (TcpConnection.Instance.CMD_GetTouchPanelFile(ControllerPath, LocalPath))
                     {
                         // Gets the configuration key
                         KeyAndSequenceNo = TcpConnection.Instance.CMD_GetAliveTelegram();
@@ -313,7 +313,7 @@ namespace TPForms
                         ShowNewTestInFormLabel("Configuration uploaded ok.");
                         ShowNewProgressInFormBar(70);
 
-                        m_ConfigFilePath = Source;
+                        m_ConfigFilePath = LocalPath;
                         Thread.Sleep(200);
 
                         ShowNewTestInFormLabel("Storing new configuration key.");
