@@ -223,12 +223,12 @@ namespace TPForms
             // This methods checks the IniFile and pressent configurations.
             if (m_StoredConfExists == true)
             {
-                ShowNewTestInFormLabel("Configuration Already pressent!");
+                ShowNewTextInFormLabel("Configuration Already pressent!");
                 ShowNewProgressInFormBar(10);
                 Thread.Sleep(500);
 
 
-                ShowNewTestInFormLabel("Checking Stored Configuration Version.");
+                ShowNewTextInFormLabel("Checking Stored Configuration Version.");
                 ShowNewProgressInFormBar(10);
 
                 KeyAndSequenceNo = TcpConnection.Instance.CMD_GetAliveTelegram();
@@ -245,22 +245,22 @@ namespace TPForms
                 {
                     ConfigChanged = true;
 
-                    ShowNewTestInFormLabel("Configuration Changed!");
+                    ShowNewTextInFormLabel("Configuration Changed!");
                     Thread.Sleep(500);
 
-                    ShowNewTestInFormLabel("Getting the new Configuration.");
+                    ShowNewTextInFormLabel("Getting the new Configuration.");
                     ShowNewProgressInFormBar(10);
                     Thread.Sleep(500);
                 }
                 else
                 {
-                    ShowNewTestInFormLabel("Current Configuration ok.");
+                    ShowNewTextInFormLabel("Current Configuration ok.");
                     Thread.Sleep(500);
 
                     // An unchanged key reuses the local Touch.cfg and skips the transfer.
                     m_ConfigFilePath = Directories.AppConfPath + @"\Touch.cfg";
 
-                    ShowNewTestInFormLabel("Starting Touchpanel.");
+                    ShowNewTextInFormLabel("Starting Touchpanel.");
                     ShowNewProgressInFormBar(80);
                     Thread.Sleep(500);
                 }
@@ -269,7 +269,7 @@ namespace TPForms
             {
                 ConfigChanged = true;
 
-                ShowNewTestInFormLabel("Getting the new Touchpanel configuration.");
+                ShowNewTextInFormLabel("Getting the new Touchpanel configuration.");
                 ShowNewProgressInFormBar(10);
                 Thread.Sleep(200);
             }
@@ -278,13 +278,13 @@ namespace TPForms
 
             if (ConfigChanged)
             {
-                ShowNewTestInFormLabel("Getting Configuration Dir...");
+                ShowNewTextInFormLabel("Getting Configuration Dir...");
                 ShowNewProgressInFormBar(20);
                 Thread.Sleep(200);
 
                 m_MgConfigDir = TcpConnection.Instance.CMD_GetConfigDir();
 
-                ShowNewTestInFormLabel("Configuration is: " + m_MgConfigDir);
+                ShowNewTextInFormLabel("Configuration is: " + m_MgConfigDir);
                 ShowNewProgressInFormBar(30);
                 Thread.Sleep(200);
 
@@ -293,11 +293,11 @@ namespace TPForms
                 if (m_MgConfigDir != String.Empty)
                 {
                     string LocalPath = Directories.AppConfPath + @"\Touch.cfg";
-                    ShowNewTestInFormLabel("Get file: " + LocalPath);
+                    ShowNewTextInFormLabel("Get file: " + LocalPath);
                     ShowNewProgressInFormBar(40);
                     Thread.Sleep(200);
 
-                    ShowNewTestInFormLabel("Getting file Touch.cfg...");
+                    ShowNewTextInFormLabel("Getting file Touch.cfg...");
                     ShowNewProgressInFormBar(50);
                     Thread.Sleep(200);
 
@@ -310,13 +310,13 @@ namespace TPForms
                         KeyAndSequenceNo = TcpConnection.Instance.CMD_GetAliveTelegram();
                         ConfigKey = KeyAndSequenceNo[1]; // Sequence Number is returned in [0]
 
-                        ShowNewTestInFormLabel("Configuration uploaded ok.");
+                        ShowNewTextInFormLabel("Configuration uploaded ok.");
                         ShowNewProgressInFormBar(70);
 
                         m_ConfigFilePath = LocalPath;
                         Thread.Sleep(200);
 
-                        ShowNewTestInFormLabel("Storing new configuration key.");
+                        ShowNewTextInFormLabel("Storing new configuration key.");
                         ShowNewProgressInFormBar(85);
 
                         // The freshly read key is stored so the next start can compare against it.
@@ -326,12 +326,12 @@ namespace TPForms
                         ShowNewProgressInFormBar(100);
 
                         Thread.Sleep(200);
-                        ShowNewTestInFormLabel("Parsing the configuration file.");
+                        ShowNewTextInFormLabel("Parsing the configuration file.");
                         ShowNewProgressInFormBar(0);
                         ShowNewProgressInFormBar(10);
 
                         Thread.Sleep(200);
-                        ShowNewTestInFormLabel("Please wait.");
+                        ShowNewTextInFormLabel("Please wait.");
                         ShowNewProgressInFormBar(90);
                     }
                     else
@@ -339,7 +339,7 @@ namespace TPForms
                         // This failure branch sets ConfigFailed to true, and the dialog is then
                         // closed with !ConfigFailed.
                         ConfigFailed = true;
-                        ShowNewTestInFormLabel("ERROR: Did not get the Configuration!");
+                        ShowNewTextInFormLabel("ERROR: Did not get the Configuration!");
                         ShowNewProgressInFormBar(100);
                     }
                 }
@@ -429,7 +429,7 @@ namespace TPForms
 
             // Starts getting the Graphic Files.
             ShowNewProgressInFormBar(0);
-            ShowNewTestInFormLabel(String.Format("Getting {0} Files.", m_GraphicFilesToGet.Count.ToString()));
+            ShowNewTextInFormLabel(String.Format("Getting {0} Files.", m_GraphicFilesToGet.Count.ToString()));
             Thread.Sleep(200);
 
             TcpConnection TcpConn = TcpConnection.Instance;
@@ -442,7 +442,7 @@ namespace TPForms
                     // "logo.bmp", fetched from m_MgConfigDir into AppConfPath.
                     FileNameFromTP = SplitString[SplitString.Length - 1];
 
-                    ShowNewTestInFormLabel(String.Format("Getting File: {0}", FileNameFromTP));
+                    ShowNewTextInFormLabel(String.Format("Getting File: {0}", FileNameFromTP));
                     ShowNewProgressInFormBar(20);
 
                     string FilesPath = Directories.AppConfPath + @"\" + FileNameFromTP;
@@ -468,7 +468,7 @@ namespace TPForms
             catch
             {
                 ShowNewProgressInFormBar(0);
-                ShowNewTestInFormLabel("Getting Files Failed!");
+                ShowNewTextInFormLabel("Getting Files Failed!");
                 Thread.Sleep(2000);
 
                 // Any exception restarts the panel executable and then kills this process, so the
@@ -489,7 +489,7 @@ namespace TPForms
         /// Invoke marshals each update to the form's UI thread and blocks this worker until it has
         /// run.
         /// </summary>
-        private void ShowNewTestInFormLabel(String NewFormText)
+        private void ShowNewTextInFormLabel(String NewFormText)
         {
             m_progressForm.Invoke(m_progressForm.TextInLabelDelegate, NewFormText);
         }
