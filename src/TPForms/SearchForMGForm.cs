@@ -62,7 +62,7 @@ namespace TPForms
         /// </summary>
         private bool EndConnection = false;
         private bool Hideprogress = false;
-        private bool InvalidateResul = false;
+        private bool ResultInvalidated = false;
         /// <summary>
         /// True while the timer tick waits for a connection.
         /// </summary>
@@ -149,7 +149,7 @@ namespace TPForms
       
       public void InvalidateResult()
       {
-          InvalidateResul = true;
+          ResultInvalidated = true;
           EndConnection = false;
       }
 
@@ -227,9 +227,9 @@ namespace TPForms
 
           // InvalidateResult, when called beforehand, drops a pending EndSearch so it cannot end
           // this new attempt at once.
-          if (InvalidateResul)
+          if (ResultInvalidated)
               EndConnection = false;
-          InvalidateResul = false;
+          ResultInvalidated = false;
           // Busy-waits on the UI thread until connected, timed out, forced out or ended; the flags
           // are set by event handlers and by EndSearch.
           while( (false==m_ConnectedToMg) && (false==m_TimeoutHappend) && (false == m_ForceExit) && (false == EndConnection) )
