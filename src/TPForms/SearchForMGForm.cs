@@ -275,7 +275,7 @@ namespace TPForms
               // process is killed, so the lines after Kill are never reached.
               MsgBox.Error(m_lcl.Translate("Failed to connect to CTRL!"));
               TcpConnection.Instance.CloseFormConnectionInProgress();
-              System.Diagnostics.Process star = System.Diagnostics.Process.Start(Util.Directories.AppPath + "\\IxtaBex.exe", string.Empty);
+              System.Diagnostics.Process.Start(Util.Directories.AppPath + "\\IxtaBex.exe", string.Empty);
               System.Diagnostics.Process current = System.Diagnostics.Process.GetCurrentProcess();
               current.Kill();
               Util.CoreDLL.ShowTaskBar();
