@@ -23,17 +23,17 @@ namespace TPForms
 
             try
             {
-                StringBuilder m_platformType = new StringBuilder(50);
+                StringBuilder platformTypeBuffer = new StringBuilder(50);
 
                 // uiParam passes the buffer size of 50 characters. A zero return means the call
                 // failed.
-                if (SystemParametersInfo4Strings((uint)SystemParametersInfoActions.SPI_GETPLATFORMTYPE, (uint)m_platformType.Capacity, m_platformType, (uint)0) == 0)
+                if (SystemParametersInfo4Strings((uint)SystemParametersInfoActions.SPI_GETPLATFORMTYPE, (uint)platformTypeBuffer.Capacity, platformTypeBuffer, 0) == 0)
                 {
                     strPlatformType = string.Empty;
                 }
                 else
                 {
-                    strPlatformType = m_platformType.ToString();
+                    strPlatformType = platformTypeBuffer.ToString();
                 }
             }
             catch 
