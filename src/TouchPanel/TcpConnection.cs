@@ -79,15 +79,15 @@ namespace TouchPanel
         /// <summary>
         /// Tries the connect.
         /// </summary>
-        /// <param name="TryCounter">The try counter.</param>
+        /// <param name="MaxTries">The number of tries.</param>
         /// <param name="timeoutLimit">The timeout limit.</param>
-        private bool TryConnect(int TryCounter, int timeoutLimit)
+        private bool TryConnect(int MaxTries, int timeoutLimit)
         {
             int tryCnt = 0;
             bool noAnswer = false;
             Byte[] payload = null;
 
-            while (tryCnt < TryCounter)
+            while (tryCnt < MaxTries)
             {
                 tryCnt++;
 
