@@ -613,7 +613,7 @@ namespace TouchPanel
                                 {
                                     if (m_TpHasParsedConfFile)
                                     {
-                                        RequestThreshold++;
+                                        AliveCheckCounter++;
 
                                         //close waitform for startup
                                         if (WaitFormWindow != null)
@@ -625,7 +625,7 @@ namespace TouchPanel
                                         }
 
                                         //19(50) * 200 ms == 4seconds
-										if (RequestThreshold >= 65)
+										if (AliveCheckCounter >= 65)
 										{
 											receivedConfigKey = 0;
 											configKey = 0;
@@ -634,7 +634,7 @@ namespace TouchPanel
 												System.Console.WriteLine("COMMAND-> CMD_GetAliveTelegram");
 											manageBuffer = Instance.CMD_GetAliveTelegram();
 											
-                                            RequestThreshold = 0;
+                                            AliveCheckCounter = 0;
 
 
                                             receivedConfigKey = 0;
@@ -689,9 +689,9 @@ namespace TouchPanel
                                                 m_SourceObjCounter = NewCounterIndex;
                                                 NewCounterIndex = -1;
 
-                                                if (RequestThreshold > 60)
+                                                if (AliveCheckCounter > 60)
                                                 {
-                                                    RequestThreshold = 50;
+                                                    AliveCheckCounter = 50;
                                                 }
                                             }
 
@@ -772,7 +772,7 @@ namespace TouchPanel
                                                             HideConnectionWait = false;
                                                             m_CommErrors = true;
                                                             m_TlgrInProgress = false;
-                                                            RequestThreshold = 65;
+                                                            AliveCheckCounter = 65;
                                                         }
 
 
@@ -1810,7 +1810,7 @@ namespace TouchPanel
         #endregion
 
         #region Private members
-        int RequestThreshold = 65;
+        int AliveCheckCounter = 65;
         int WindowTimeout = 10000;
         int NewCounterIndex = -1;
        public List<string> multipleData= new List<string>();
