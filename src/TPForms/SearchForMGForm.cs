@@ -67,8 +67,8 @@ namespace TPForms
         /// True while the timer tick waits for a connection.
         /// </summary>
         private bool m_ConnectInProgress = false;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label m_Label_Version;
+        private System.Windows.Forms.Label m_Label_LogEnabled;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Timer timer1;
 
@@ -386,7 +386,7 @@ namespace TPForms
       }
 
       /// <summary>
-      /// Double-clicking the small corner panel toggles the debug flag; label2 shows that logging
+      /// Double-clicking the small corner panel toggles the debug flag; m_Label_LogEnabled shows that logging
       /// is on.
       /// </summary>
       private void panel1_DoubleClick(object sender, System.EventArgs e)
@@ -394,12 +394,12 @@ namespace TPForms
           if (!Util.CoreDLL.Get_DEBUG_ENABLED())
           {
               CoreDLL.Set_DEBUG_ENABLED(true);
-              this.label2.Visible = true;
+              this.m_Label_LogEnabled.Visible = true;
           }
           else
           {
               CoreDLL.Set_DEBUG_ENABLED(false);
-              this.label2.Visible = false;
+              this.m_Label_LogEnabled.Visible = false;
           }
       }
 
@@ -422,8 +422,8 @@ namespace TPForms
             this.m_Label_PortNr = new System.Windows.Forms.Label();
             this.m_Button_Connect_To_Controller = new System.Windows.Forms.Button();
             this.Exit_Button = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.m_Label_Version = new System.Windows.Forms.Label();
+            this.m_Label_LogEnabled = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.progressBarConnection1 = new System.Windows.Forms.ProgressBar();
             this.timer1 = new System.Windows.Forms.Timer();
@@ -468,24 +468,24 @@ namespace TPForms
             this.Exit_Button.Text = "Exit";
             this.Exit_Button.Click += new System.EventHandler(this.Exit_Button_Click);
             // 
-            // label1
+            // m_Label_Version
             // 
-            this.label1.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label1.ForeColor = System.Drawing.Color.DimGray;
-            this.label1.Location = new System.Drawing.Point(12, 85);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(88, 14);
-            this.label1.Text = "V03.02.00";
+            this.m_Label_Version.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.m_Label_Version.ForeColor = System.Drawing.Color.DimGray;
+            this.m_Label_Version.Location = new System.Drawing.Point(12, 85);
+            this.m_Label_Version.Name = "m_Label_Version";
+            this.m_Label_Version.Size = new System.Drawing.Size(88, 14);
+            this.m_Label_Version.Text = "V03.02.00";
             // 
-            // label2
+            // m_Label_LogEnabled
             // 
-            this.label2.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.label2.Location = new System.Drawing.Point(12, 64);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(163, 20);
-            this.label2.Text = "Log File enabled";
-            this.label2.Visible = false;
+            this.m_Label_LogEnabled.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.m_Label_LogEnabled.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.m_Label_LogEnabled.Location = new System.Drawing.Point(12, 64);
+            this.m_Label_LogEnabled.Name = "m_Label_LogEnabled";
+            this.m_Label_LogEnabled.Size = new System.Drawing.Size(163, 20);
+            this.m_Label_LogEnabled.Text = "Log File enabled";
+            this.m_Label_LogEnabled.Visible = false;
             // 
             // panel1
             // 
@@ -524,8 +524,8 @@ namespace TPForms
             this.ControlBox = false;
             this.Controls.Add(this.progressBarConnection1);
             this.Controls.Add(this.panel1);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.m_Label_LogEnabled);
+            this.Controls.Add(this.m_Label_Version);
             this.Controls.Add(this.LogoImage);
             this.Controls.Add(this.Exit_Button);
             this.Controls.Add(this.m_Button_Connect_To_Controller);
