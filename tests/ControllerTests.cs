@@ -138,7 +138,7 @@ namespace IxtaBex.Tests
             Assert.False(connect.Enabled);
 
             // The corner's double-click turns the log on and off.
-            Control corner = Ui.Find<Panel>(search, "panel1");
+            Control corner = Ui.Find<Panel>(search, "m_Panel_DebugToggle");
             Ui.DoubleClick(corner);
             try
             {

@@ -69,8 +69,8 @@ namespace TPForms
         private bool m_ConnectInProgress = false;
         private System.Windows.Forms.Label m_Label_Version;
         private System.Windows.Forms.Label m_Label_LogEnabled;
-        private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Panel m_Panel_DebugToggle;
+        private System.Windows.Forms.Timer m_Timer_Connect;
 
       /// <summary>
       /// delegate for setting the progress bar
@@ -209,14 +209,14 @@ namespace TPForms
           if (m_ConnectInProgress)
               return;
           TcpConnection.Instance.DontShowWaitFormAtStartup();
-          timer1.Enabled = true;
+          m_Timer_Connect.Enabled = true;
           Hideprogress = false;
       }
-      private void timer1_Tick(object sender, System.EventArgs e)
+      private void m_Timer_Connect_Tick(object sender, System.EventArgs e)
       {
           // The timer fires once per Connect click; disabling it first stops the tick from running
           // again while the loop below waits.
-          timer1.Enabled = false;
+          m_Timer_Connect.Enabled = false;
           m_ConnectInProgress = true;
           // A connection made before, such as the one to the stored port that the operator
           // refused, must not end this attempt at once.
@@ -389,7 +389,7 @@ namespace TPForms
       /// Double-clicking the small corner panel toggles the debug flag; m_Label_LogEnabled shows that logging
       /// is on.
       /// </summary>
-      private void panel1_DoubleClick(object sender, System.EventArgs e)
+      private void m_Panel_DebugToggle_DoubleClick(object sender, System.EventArgs e)
       {
           if (!Util.CoreDLL.Get_DEBUG_ENABLED())
           {
@@ -424,9 +424,9 @@ namespace TPForms
             this.Exit_Button = new System.Windows.Forms.Button();
             this.m_Label_Version = new System.Windows.Forms.Label();
             this.m_Label_LogEnabled = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.m_Panel_DebugToggle = new System.Windows.Forms.Panel();
             this.progressBarConnection1 = new System.Windows.Forms.ProgressBar();
-            this.timer1 = new System.Windows.Forms.Timer();
+            this.m_Timer_Connect = new System.Windows.Forms.Timer();
             this.LogoImage = new System.Windows.Forms.PictureBox();
             this.SuspendLayout();
             // 
@@ -487,13 +487,13 @@ namespace TPForms
             this.m_Label_LogEnabled.Text = "Log File enabled";
             this.m_Label_LogEnabled.Visible = false;
             // 
-            // panel1
+            // m_Panel_DebugToggle
             // 
-            this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.panel1.Location = new System.Drawing.Point(385, 1);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(21, 24);
-            this.panel1.DoubleClick += new System.EventHandler(this.panel1_DoubleClick);
+            this.m_Panel_DebugToggle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.m_Panel_DebugToggle.Location = new System.Drawing.Point(385, 1);
+            this.m_Panel_DebugToggle.Name = "m_Panel_DebugToggle";
+            this.m_Panel_DebugToggle.Size = new System.Drawing.Size(21, 24);
+            this.m_Panel_DebugToggle.DoubleClick += new System.EventHandler(this.m_Panel_DebugToggle_DoubleClick);
             // 
             // progressBarConnection1
             // 
@@ -504,9 +504,9 @@ namespace TPForms
             this.progressBarConnection1.Size = new System.Drawing.Size(407, 14);
             this.progressBarConnection1.Visible = false;
             // 
-            // timer1
+            // m_Timer_Connect
             // 
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.m_Timer_Connect.Tick += new System.EventHandler(this.m_Timer_Connect_Tick);
             // 
             // LogoImage
             // 
@@ -523,7 +523,7 @@ namespace TPForms
             this.ClientSize = new System.Drawing.Size(407, 146);
             this.ControlBox = false;
             this.Controls.Add(this.progressBarConnection1);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.m_Panel_DebugToggle);
             this.Controls.Add(this.m_Label_LogEnabled);
             this.Controls.Add(this.m_Label_Version);
             this.Controls.Add(this.LogoImage);
