@@ -14,7 +14,7 @@ namespace TPForms
         /// </summary>
         [DllImport("coredll.dll", SetLastError = true)]
         extern static IntPtr MoveWindow(IntPtr hwnd, int x, int y,
-              int w, int l, int repaint);
+              int w, int h, int repaint);
 
 
         /// <summary>
