@@ -211,7 +211,7 @@ namespace TPForms
             Boolean ConfigFailed = false;
             Boolean ConfigChanged = false;
             UInt32 ConfigKey = 0;
-            uint[] KeyAndSequenceNo = new uint[2];
+            uint[] StatusAndKey = new uint[2];
 
             // Polls every 500 ms until the dialog has loaded, because Invoke on a form that has no
             // window handle yet would fail.
@@ -231,10 +231,10 @@ namespace TPForms
                 ShowNewTextInFormLabel("Checking Stored Configuration Version.");
                 ShowNewProgressInFormBar(10);
 
-                KeyAndSequenceNo = TcpConnection.Instance.CMD_GetAliveTelegram();
-                // The alive telegram returns the sequence number in [0] and the configuration key
+                StatusAndKey = TcpConnection.Instance.CMD_GetAliveTelegram();
+                // The alive telegram returns the failure flag in [0] and the configuration key
                 // in [1]; only the key is compared with the stored one.
-                ConfigKey = KeyAndSequenceNo[1]; // Sequence Number is returned in [0]
+                ConfigKey = StatusAndKey[1]; // The failure flag is returned in [0]
 
                 Thread.Sleep(500);
 
@@ -307,8 +307,8 @@ namespace TPForms
                     if (TcpConnection.Instance.CMD_GetTouchPanelFile(ControllerPath, LocalPath))
                     {
                         // Gets the configuration key
-                        KeyAndSequenceNo = TcpConnection.Instance.CMD_GetAliveTelegram();
-                        ConfigKey = KeyAndSequenceNo[1]; // Sequence Number is returned in [0]
+                        StatusAndKey = TcpConnection.Instance.CMD_GetAliveTelegram();
+                        ConfigKey = StatusAndKey[1]; // The failure flag is returned in [0]
 
                         ShowNewTextInFormLabel("Configuration uploaded ok.");
                         ShowNewProgressInFormBar(70);
