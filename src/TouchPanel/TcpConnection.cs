@@ -1201,7 +1201,7 @@ namespace TouchPanel
         public bool CMD_GetTouchPanelFile(string FilePathAndName, string LocalDestPathAndName)
         {
             bool success = false;
-            int FileToTransfer = 0;
+            int BytesToTransfer = 0;
             FileStream FileWriteStream = null;
             Byte[] Buffer = new Byte[1024];
             int DataLength = 0;
@@ -1215,17 +1215,17 @@ namespace TouchPanel
                 uint RxTlgrType = m_BinReader.ReadUInt32();
                 if (RxTlgrType != (uint)TpToMg.GetTouchPanelFile)
                 {
-                    FileToTransfer = 0;
+                    BytesToTransfer = 0;
                 }
                 m_BinWriter.Write(FilePathAndName);
 
                 //Read back file size
-                FileToTransfer = m_BinReader.ReadInt32();
+                BytesToTransfer = m_BinReader.ReadInt32();
                 DownloadFileInProgress = true;
-                if (FileToTransfer != 0)
+                if (BytesToTransfer != 0)
                 {
                     FileWriteStream = new FileStream(LocalDestPathAndName, FileMode.Create, FileAccess.Write, FileShare.None);
-                    while (FileToTransfer > 0)
+                    while (BytesToTransfer > 0)
                     {
                         DataLength = m_BinReader.Read(Buffer, 0, Buffer.Length);
                         if (DataLength > 0)
@@ -1233,7 +1233,7 @@ namespace TouchPanel
                             Instance.Reset_WatchDog_Comunication();
                             FileWriteStream.Write(Buffer, 0, DataLength);
                             Thread.Sleep(50);
-                            FileToTransfer = FileToTransfer - DataLength;
+                            BytesToTransfer = BytesToTransfer - DataLength;
                             
                             Thread.Sleep(50);
                         }
