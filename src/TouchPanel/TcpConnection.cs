@@ -1491,13 +1491,13 @@ namespace TouchPanel
             List<object> FunctionValue = new List<object>();
             Check_for_pending_telegrams();
 
-            string[] FNC;
+            string[] RequestAndSignal;
             string SignalWithId = "";
             string FxQuest = "";
             for (int i = 0; i < DataInfo.Count; i++)
             {
-                FNC = DataInfo[i].Split('/');
-                FxQuest += FNC[0] + "!";
+                RequestAndSignal = DataInfo[i].Split('/');
+                FxQuest += RequestAndSignal[0] + "!";
 
             }
 
@@ -1531,12 +1531,12 @@ namespace TouchPanel
             for (int i = 0; i < FunctionValue.Count; i++)
             {
 
-                FNC = DataInfo[i].Split('/');
+                RequestAndSignal = DataInfo[i].Split('/');
 
-                string[] FNCDataInfo = FNC[0].Split(',');
-                uint FNCFx = Convert.ToUInt32(FNCDataInfo[1]);
-                SignalWithId = FNC[1];
-                switch (FNCDataInfo[0])
+                string[] RequestFields = RequestAndSignal[0].Split(',');
+                uint RequestFxId = Convert.ToUInt32(RequestFields[1]);
+                SignalWithId = RequestAndSignal[1];
+                switch (RequestFields[0])
                 {
                     case "A":
                         if (Convert.ToUInt32(FunctionValue[i])==1)
