@@ -73,9 +73,9 @@ namespace TPControls
                 this.Font = font.Font;
                 this.Click += new System.EventHandler(TPEditButtonClick);
 
-                // Created stopped (due time and period -1). It is armed as a one-shot only when a
-                // setpoint is sent.
-                InvalidateCurrentSetTimer = new System.Threading.Timer(new System.Threading.TimerCallback(CurrentSetInvalidate), null, -1, -1);
+                // Created stopped (due time and period Timeout.Infinite). It is armed as a one-shot
+                // only when a setpoint is sent.
+                InvalidateCurrentSetTimer = new System.Threading.Timer(new System.Threading.TimerCallback(CurrentSetInvalidate), null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
             }
             catch (Exception objException)
             {
@@ -93,7 +93,7 @@ namespace TPControls
             m_currentSet = Double.NaN;
             m_currentSetWait = false;
 
-            InvalidateCurrentSetTimer.Change(-1, -1);
+            InvalidateCurrentSetTimer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
 
             this.ForeColor = Color.Black;
         }
@@ -277,7 +277,7 @@ namespace TPControls
                             //
                             m_currentSetWait = true;
                             // One-shot, 120 seconds.
-                            InvalidateCurrentSetTimer.Change(120 * 1000, -1);
+                            InvalidateCurrentSetTimer.Change(120 * 1000, System.Threading.Timeout.Infinite);
 
                             AnalogAsRaw = Math.Ceiling(AnalogAsRaw);
                             m_targetSignal.AnalinkValue = (double)AnalogAsRaw;
@@ -327,7 +327,7 @@ namespace TPControls
                                 // on display, if there is no response from unit
                                 //
                                 m_currentSetWait = true;
-                                InvalidateCurrentSetTimer.Change(120 * 1000, -1);
+                                InvalidateCurrentSetTimer.Change(120 * 1000, System.Threading.Timeout.Infinite);
 
                                 tempset = Math.Ceiling(tempset);
                                 m_targetSignal.AnalinkValue = (double)tempset;
@@ -366,7 +366,7 @@ namespace TPControls
                                 // on display, if there is no response from unit
                                 //
                                 m_currentSetWait = true;
-                                InvalidateCurrentSetTimer.Change(120 * 1000, -1);
+                                InvalidateCurrentSetTimer.Change(120 * 1000, System.Threading.Timeout.Infinite);
 
                                 tempset = Math.Ceiling(tempset * 10);
                                 m_targetSignal.AnalinkValue = (double)tempset;
