@@ -88,7 +88,7 @@ namespace TPControls
         /// Runs on the UI thread. It drops the pending setpoint, stops the timer and restores the
         /// normal black text.
         /// </summary>
-        private void MethotDelgate()
+        private void ResetCurrentSet()
         {
             m_currentSet = Double.NaN;
             m_currentSetWait = false;
@@ -105,7 +105,7 @@ namespace TPControls
         {
             try
             {
-                DelegateChangeForeColor delInvalidate = new DelegateChangeForeColor(MethotDelgate);
+                DelegateChangeForeColor delInvalidate = new DelegateChangeForeColor(ResetCurrentSet);
                 // The pages may have closed since the setpoint was sent.
                 if (this.IsHandleCreated)
                     this.Invoke(delInvalidate, null);
