@@ -428,10 +428,10 @@ namespace TPControls
                     default:
                         // Unlike the other cases, this dialog reports acceptance through
                         // DialogResult.OK.
-                        ValueSelectForm testErr = new ValueSelectForm(4, 0, false, m_SourceSignal.AnalinkValue, this.Text);
-                        if (DialogResult.OK == testErr.ShowDialog())
+                        ValueSelectForm valueSelectForm = new ValueSelectForm(4, 0, false, m_SourceSignal.AnalinkValue, this.Text);
+                        if (DialogResult.OK == valueSelectForm.ShowDialog())
                         {
-                            m_targetSignal.AnalinkValue = testErr.SelectedValue;
+                            m_targetSignal.AnalinkValue = valueSelectForm.SelectedValue;
                         }
                         break;
 
