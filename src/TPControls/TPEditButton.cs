@@ -171,7 +171,7 @@ namespace TPControls
                     //
                     case 1:
                         double AnalogAsDefault = 0;
-                        double AnalogValue = (double)m_SourceSignal.AnalinkValue;
+                        double AnalogValue = m_SourceSignal.AnalinkValue;
                         int decimals = 2;
                         int mantisse = 1;
 
@@ -183,12 +183,12 @@ namespace TPControls
                             case "2":
                                 if (m_rMin != 1)
                                 {
-                                    double exp3 = (2 * (double)AnalogValue / 255);
+                                    double exp3 = (2 * AnalogValue / 255);
                                     AnalogAsDefault = (Math.Pow(10, exp3) * m_rMin);
                                 }
                                 else
                                 {
-                                    double exp1 = (3 * (double)AnalogValue / 128);
+                                    double exp1 = (3 * AnalogValue / 128);
                                     AnalogAsDefault = (Math.Pow(10, exp1) * 0.1);
                                 }
                                 mantisse = 0;
@@ -197,7 +197,7 @@ namespace TPControls
                             // Three decades: rMin·10^(3·raw/255), then snapped to a multiple of 5.
                             // Example: 123 becomes 12.3, then 12.5, then 125.
                             case "3":
-                                double exp2 = (3 * (double)AnalogValue / 255);
+                                double exp2 = (3 * AnalogValue / 255);
                                 AnalogAsDefault = (Math.Pow(10, exp2) * m_rMin);
                                 AnalogAsDefault = AnalogAsDefault / 10;
                                 int intRoundLog = (int)AnalogAsDefault;
@@ -218,7 +218,7 @@ namespace TPControls
                             default:
                                 // Linear: min + raw·range/255. With 0..100, raw 128 gives 50.196,
                                 // which rounds to 50.
-                                AnalogAsDefault = (((double)AnalogValue * m_Range / 255) + m_rMin);
+                                AnalogAsDefault = ((AnalogValue * m_Range / 255) + m_rMin);
                                 int intRound = (int)AnalogAsDefault;
                                 double resulRound1 = AnalogAsDefault % 1;
                                 double resulRound = 0;
@@ -252,7 +252,7 @@ namespace TPControls
                                 }
                                 else
                                 {
-                                    AnalogAsRaw = 128 * Math.Log((double)10 * AnalogFromDlg) / Math.Log(10) / 3;
+                                    AnalogAsRaw = 128 * Math.Log(10 * AnalogFromDlg) / Math.Log(10) / 3;
                                 }
                             }
                             else if (m_ScaleFactor == "3")
@@ -280,7 +280,7 @@ namespace TPControls
                             InvalidateCurrentSetTimer.Change(120 * 1000, System.Threading.Timeout.Infinite);
 
                             AnalogAsRaw = Math.Ceiling(AnalogAsRaw);
-                            m_targetSignal.AnalinkValue = (double)AnalogAsRaw;
+                            m_targetSignal.AnalinkValue = AnalogAsRaw;
                         }
                         else
                         {
@@ -299,7 +299,7 @@ namespace TPControls
                         // writes 102.
                         if (m_rMax == 35 && m_rMin == 10)
                         {
-                            double Analog = (double)((double)m_SourceSignal.AnalinkValue * 25 / 255 + 10);
+                            double Analog = (m_SourceSignal.AnalinkValue * 25 / 255 + 10);
                             int intRound = (int)Analog;
                             double resulRound1 = Analog % 1;
                             double resulRound = 0;
@@ -317,10 +317,10 @@ namespace TPControls
                                 this.ForeColor = Color.Blue;
 
 
-                                Analog = (double)(tempset * 25 / 255 + 10);
+                                Analog = (tempset * 25 / 255 + 10);
                                 // The stored setpoint is the entered value converted to raw and
                                 // back, taken before Math.Ceiling.
-                                m_currentSet = (double)(tempset * 25 / 255 + 10);
+                                m_currentSet = (tempset * 25 / 255 + 10);
 
                                 //
                                 // Create timer to invalidate currentset color
@@ -330,7 +330,7 @@ namespace TPControls
                                 InvalidateCurrentSetTimer.Change(120 * 1000, System.Threading.Timeout.Infinite);
 
                                 tempset = Math.Ceiling(tempset);
-                                m_targetSignal.AnalinkValue = (double)tempset;
+                                m_targetSignal.AnalinkValue = tempset;
                             }
                             else
                             {
@@ -342,7 +342,7 @@ namespace TPControls
                         {
                             // Any other range treats raw as tenths: raw 215 shows 21.5, and
                             // entering 21.5 writes 215.
-                            double Analog = (double)((double)m_SourceSignal.AnalinkValue / 10);
+                            double Analog = (m_SourceSignal.AnalinkValue / 10);
                             int intRound = (int)Analog;
                             double resulRound1 = Analog % 1;
                             double resulRound = 0;
@@ -369,7 +369,7 @@ namespace TPControls
                                 InvalidateCurrentSetTimer.Change(120 * 1000, System.Threading.Timeout.Infinite);
 
                                 tempset = Math.Ceiling(tempset * 10);
-                                m_targetSignal.AnalinkValue = (double)tempset;
+                                m_targetSignal.AnalinkValue = tempset;
                             }
                             else
                             {
