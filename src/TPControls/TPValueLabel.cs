@@ -139,7 +139,7 @@ namespace TPControls
             {
                 if (m_BgParent != null)
                 {
-                    if(!this.Parent.Controls.Contains((Control)m_BgParent))
+                    if(!this.Parent.Controls.Contains(m_BgParent))
                     {
                         this.Parent.Controls.Add(m_BgParent);
                         m_BgParent.SendToBack();
