@@ -309,14 +309,12 @@ namespace TPControls
                 //
                 if (m_sourceSignal.DigitalState == StateDigital.ON)
                 {
-                    object[] p = new object[1] { m_onText };
                     // Invoke blocks the signal thread until the UI thread has updated the label.
-                    this.Invoke(NewTextInLabelDelegate, p);
+                    this.Invoke(NewTextInLabelDelegate, new object[1] { m_onText });
                 }
                 else
                 {
-                    object[] p = new object[1] { m_offText };
-                    this.Invoke(NewTextInLabelDelegate, p);
+                    this.Invoke(NewTextInLabelDelegate, new object[1] { m_offText });
                 }
             }
             catch (Exception ex)
