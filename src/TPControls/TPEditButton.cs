@@ -201,15 +201,15 @@ namespace TPControls
                                 AnalogAsDefault = (Math.Pow(10, exp2) * m_rMin);
                                 AnalogAsDefault = AnalogAsDefault / 10;
                                 int intRoundLog = (int)AnalogAsDefault;
-                                double resulRoundLog1 = AnalogAsDefault % 1;
+                                double fractionLog = AnalogAsDefault % 1;
                                 double resulRoundLog = 0;
                                 // Quarter rounding to the nearest 0.5: a fraction up to 0.25 goes
                                 // down, above 0.75 goes up, and otherwise becomes .5. For negative
                                 // values % gives a negative fraction, so they are truncated toward
                                 // zero.
-                                if (resulRoundLog1 <= 0.25) resulRoundLog = intRoundLog;
-                                if (resulRoundLog1 > 0.25 && resulRoundLog1 <= 0.75) resulRoundLog = intRoundLog + 0.5;
-                                if (resulRoundLog1 > 0.75) resulRoundLog = intRoundLog + 1;
+                                if (fractionLog <= 0.25) resulRoundLog = intRoundLog;
+                                if (fractionLog > 0.25 && fractionLog <= 0.75) resulRoundLog = intRoundLog + 0.5;
+                                if (fractionLog > 0.75) resulRoundLog = intRoundLog + 1;
                                 AnalogAsDefault = resulRoundLog * 10;
                                 AnalogAsDefault = Math.Ceiling(AnalogAsDefault);
                                 mantisse = 0;
@@ -220,11 +220,11 @@ namespace TPControls
                                 // which rounds to 50.
                                 AnalogAsDefault = ((AnalogValue * m_Range / 255) + m_rMin);
                                 int intRound = (int)AnalogAsDefault;
-                                double resulRound1 = AnalogAsDefault % 1;
+                                double fraction = AnalogAsDefault % 1;
                                 double resulRound = 0;
-                                if (resulRound1 <= 0.25) resulRound = intRound;
-                                if (resulRound1 > 0.25 && resulRound1 <= 0.75) resulRound = intRound + 0.5;
-                                if (resulRound1 > 0.75) resulRound = intRound + 1;
+                                if (fraction <= 0.25) resulRound = intRound;
+                                if (fraction > 0.25 && fraction <= 0.75) resulRound = intRound + 0.5;
+                                if (fraction > 0.75) resulRound = intRound + 1;
                                 AnalogAsDefault = resulRound;
                                 break;
                         }
@@ -301,11 +301,11 @@ namespace TPControls
                         {
                             double Analog = (m_SourceSignal.AnalinkValue * 25 / 255 + 10);
                             int intRound = (int)Analog;
-                            double resulRound1 = Analog % 1;
+                            double fraction = Analog % 1;
                             double resulRound = 0;
-                            if (resulRound1 <= 0.25) resulRound = intRound;
-                            if (resulRound1 > 0.25 && resulRound1 <= 0.75) resulRound = intRound + 0.5;
-                            if (resulRound1 > 0.75) resulRound = intRound + 1;
+                            if (fraction <= 0.25) resulRound = intRound;
+                            if (fraction > 0.25 && fraction <= 0.75) resulRound = intRound + 0.5;
+                            if (fraction > 0.75) resulRound = intRound + 1;
                             Analog = resulRound;
                             temperatureDecimals = 2; temperatureMantissa = 1;
                             ControlWindow.AnalinkSelectFormV2 dlg2 = new ControlWindow.AnalinkSelectFormV2(temperatureDecimals, temperatureMantissa, false, Analog, this.Text + ": " + Analog, m_EngUnit, m_rMax, m_rMin);
@@ -344,11 +344,11 @@ namespace TPControls
                             // entering 21.5 writes 215.
                             double Analog = (m_SourceSignal.AnalinkValue / 10);
                             int intRound = (int)Analog;
-                            double resulRound1 = Analog % 1;
+                            double fraction = Analog % 1;
                             double resulRound = 0;
-                            if (resulRound1 <= 0.25) resulRound = intRound;
-                            if (resulRound1 > 0.25 && resulRound1 <= 0.75) resulRound = intRound + 0.5;
-                            if (resulRound1 > 0.75) resulRound = intRound + 1;
+                            if (fraction <= 0.25) resulRound = intRound;
+                            if (fraction > 0.25 && fraction <= 0.75) resulRound = intRound + 0.5;
+                            if (fraction > 0.75) resulRound = intRound + 1;
                             Analog = resulRound;
                             temperatureDecimals = 2; temperatureMantissa = 1;
                             ControlWindow.AnalinkSelectFormV2 dlg2 = new ControlWindow.AnalinkSelectFormV2(temperatureDecimals, temperatureMantissa, false, Analog, this.Text + ": " + Analog, m_EngUnit, m_rMax, m_rMin);
