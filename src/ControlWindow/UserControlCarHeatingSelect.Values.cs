@@ -542,24 +542,24 @@ namespace ControlWindow {
 		/// </summary>
 		private void setRTCData(string[] tmpSplit) {
 			if (tmpSplit[4] != "") {
-				string[] split = tmpSplit[4].Split(',');
-				hours[0] = Convert.ToDouble(split[3]);
-				minute[0] = Convert.ToDouble(split[4]);
+				string[] scheduleFields = tmpSplit[4].Split(',');
+				hours[0] = Convert.ToDouble(scheduleFields[3]);
+				minute[0] = Convert.ToDouble(scheduleFields[4]);
 				// Labels take the raw field text. Hours and minutes are padded to two digits, but
 				// day and month labels show exactly what was received.
-				labelHours1.Text = split[3].PadLeft(2, '0');
-				labelMinutes1.Text = split[4].PadLeft(2, '0');
-				string[] split2 = split[0].Split('/');
-				string[] split3 = split[1].Split('/');
-				labelFromMonth1.Text = split2[1];
-				labelFromDay1.Text = split2[0];
-				FromDay[0] = Convert.ToDouble(split2[0]);
-				FromMonth[0] = Convert.ToDouble(split2[1]);
-				labelToDay1.Text = split3[0];
-				labelToMonth1.Text = split3[1];
-				ToDay[0] = Convert.ToDouble(split3[0]);
-				toMonth[0] = Convert.ToDouble(split3[1]);
-				int tmpDays = Convert.ToInt32(split[2]);
+				labelHours1.Text = scheduleFields[3].PadLeft(2, '0');
+				labelMinutes1.Text = scheduleFields[4].PadLeft(2, '0');
+				string[] fromDate = scheduleFields[0].Split('/');
+				string[] toDate = scheduleFields[1].Split('/');
+				labelFromMonth1.Text = fromDate[1];
+				labelFromDay1.Text = fromDate[0];
+				FromDay[0] = Convert.ToDouble(fromDate[0]);
+				FromMonth[0] = Convert.ToDouble(fromDate[1]);
+				labelToDay1.Text = toDate[0];
+				labelToMonth1.Text = toDate[1];
+				ToDay[0] = Convert.ToDouble(toDate[0]);
+				toMonth[0] = Convert.ToDouble(toDate[1]);
+				int tmpDays = Convert.ToInt32(scheduleFields[2]);
 				// The cast to byte keeps only the low eight bits of the value, and setDays1 reads
 				// only the low seven.
 				setDays1((byte)tmpDays);
@@ -572,22 +572,22 @@ namespace ControlWindow {
 				labelMinutes1.Text = (labelHours1.Text = "00");
 			}
 			if (tmpSplit[5] != "") {
-				string[] split4 = tmpSplit[5].Split(',');
-				hours[1] = Convert.ToDouble(split4[3]);
-				minute[1] = Convert.ToDouble(split4[4]);
-				labelHours2.Text = split4[3].PadLeft(2, '0');
-				labelMinutes2.Text = split4[4].PadLeft(2, '0');
-				string[] split5 = split4[0].Split('/');
-				string[] split6 = split4[1].Split('/');
-				labelFromMonth2.Text = split5[1];
-				labelFromDay2.Text = split5[0];
-				FromDay[1] = Convert.ToDouble(split5[0]);
-				FromMonth[1] = Convert.ToDouble(split5[1]);
-				labelToDay2.Text = split6[0];
-				labelToMonth2.Text = split6[1];
-				ToDay[1] = Convert.ToDouble(split6[0]);
-				toMonth[1] = Convert.ToDouble(split6[1]);
-				int tmpDays2 = Convert.ToInt32(split4[2]);
+				string[] scheduleFields = tmpSplit[5].Split(',');
+				hours[1] = Convert.ToDouble(scheduleFields[3]);
+				minute[1] = Convert.ToDouble(scheduleFields[4]);
+				labelHours2.Text = scheduleFields[3].PadLeft(2, '0');
+				labelMinutes2.Text = scheduleFields[4].PadLeft(2, '0');
+				string[] fromDate = scheduleFields[0].Split('/');
+				string[] toDate = scheduleFields[1].Split('/');
+				labelFromMonth2.Text = fromDate[1];
+				labelFromDay2.Text = fromDate[0];
+				FromDay[1] = Convert.ToDouble(fromDate[0]);
+				FromMonth[1] = Convert.ToDouble(fromDate[1]);
+				labelToDay2.Text = toDate[0];
+				labelToMonth2.Text = toDate[1];
+				ToDay[1] = Convert.ToDouble(toDate[0]);
+				toMonth[1] = Convert.ToDouble(toDate[1]);
+				int tmpDays2 = Convert.ToInt32(scheduleFields[2]);
 				setDays2((byte)tmpDays2);
 			} else {
 				labelToMonth2.Text = (labelToDay2.Text = (labelFromMonth2.Text = (labelFromDay2.Text = "1")));
@@ -596,22 +596,22 @@ namespace ControlWindow {
 				labelMinutes2.Text = (labelHours2.Text = "00");
 			}
 			if (tmpSplit[6] != "") {
-				string[] split7 = tmpSplit[6].Split(',');
-				hours[2] = Convert.ToDouble(split7[3]);
-				minute[2] = Convert.ToDouble(split7[4]);
-				labelHours3.Text = split7[3].PadLeft(2, '0');
-				labelMinutes3.Text = split7[4].PadLeft(2, '0');
-				string[] split8 = split7[0].Split('/');
-				string[] split9 = split7[1].Split('/');
-				labelFromMonth3.Text = split8[1];
-				labelFromDay3.Text = split8[0];
-				FromDay[2] = Convert.ToDouble(split8[0]);
-				FromMonth[2] = Convert.ToDouble(split8[1]);
-				labelToDay3.Text = split9[0];
-				labelToMonth3.Text = split9[1];
-				ToDay[2] = Convert.ToDouble(split9[0]);
-				toMonth[2] = Convert.ToDouble(split9[1]);
-				int tmpDays3 = Convert.ToInt32(split7[2]);
+				string[] scheduleFields = tmpSplit[6].Split(',');
+				hours[2] = Convert.ToDouble(scheduleFields[3]);
+				minute[2] = Convert.ToDouble(scheduleFields[4]);
+				labelHours3.Text = scheduleFields[3].PadLeft(2, '0');
+				labelMinutes3.Text = scheduleFields[4].PadLeft(2, '0');
+				string[] fromDate = scheduleFields[0].Split('/');
+				string[] toDate = scheduleFields[1].Split('/');
+				labelFromMonth3.Text = fromDate[1];
+				labelFromDay3.Text = fromDate[0];
+				FromDay[2] = Convert.ToDouble(fromDate[0]);
+				FromMonth[2] = Convert.ToDouble(fromDate[1]);
+				labelToDay3.Text = toDate[0];
+				labelToMonth3.Text = toDate[1];
+				ToDay[2] = Convert.ToDouble(toDate[0]);
+				toMonth[2] = Convert.ToDouble(toDate[1]);
+				int tmpDays3 = Convert.ToInt32(scheduleFields[2]);
 				setDays3((byte)tmpDays3);
 			} else {
 				labelToMonth3.Text = (labelToDay3.Text = (labelFromMonth3.Text = (labelFromDay3.Text = "1")));
@@ -620,22 +620,22 @@ namespace ControlWindow {
 				labelMinutes3.Text = (labelHours3.Text = "00");
 			}
 			if (tmpSplit[7] != "") {
-				string[] split10 = tmpSplit[7].Split(',');
-				hours[3] = Convert.ToDouble(split10[3]);
-				minute[3] = Convert.ToDouble(split10[4]);
-				labelHours4.Text = split10[3].PadLeft(2, '0');
-				labelMinutes4.Text = split10[4].PadLeft(2, '0');
-				string[] split11 = split10[0].Split('/');
-				string[] split12 = split10[1].Split('/');
-				labelFromMonth4.Text = split11[1];
-				labelFromDay4.Text = split11[0];
-				FromDay[3] = Convert.ToDouble(split11[0]);
-				FromMonth[3] = Convert.ToDouble(split11[1]);
-				labelToDay4.Text = split12[0];
-				labelToMonth4.Text = split12[1];
-				ToDay[3] = Convert.ToDouble(split12[0]);
-				toMonth[3] = Convert.ToDouble(split12[1]);
-				int tmpDays4 = Convert.ToInt32(split10[2]);
+				string[] scheduleFields = tmpSplit[7].Split(',');
+				hours[3] = Convert.ToDouble(scheduleFields[3]);
+				minute[3] = Convert.ToDouble(scheduleFields[4]);
+				labelHours4.Text = scheduleFields[3].PadLeft(2, '0');
+				labelMinutes4.Text = scheduleFields[4].PadLeft(2, '0');
+				string[] fromDate = scheduleFields[0].Split('/');
+				string[] toDate = scheduleFields[1].Split('/');
+				labelFromMonth4.Text = fromDate[1];
+				labelFromDay4.Text = fromDate[0];
+				FromDay[3] = Convert.ToDouble(fromDate[0]);
+				FromMonth[3] = Convert.ToDouble(fromDate[1]);
+				labelToDay4.Text = toDate[0];
+				labelToMonth4.Text = toDate[1];
+				ToDay[3] = Convert.ToDouble(toDate[0]);
+				toMonth[3] = Convert.ToDouble(toDate[1]);
+				int tmpDays4 = Convert.ToInt32(scheduleFields[2]);
 				setDays4((byte)tmpDays4);
 			} else {
 				labelToMonth4.Text = (labelToDay4.Text = (labelFromMonth4.Text = (labelFromDay4.Text = "1")));
@@ -644,22 +644,22 @@ namespace ControlWindow {
 				labelMinutes4.Text = (labelHours4.Text = "00");
 			}
 			if (tmpSplit[8] != "") {
-				string[] split13 = tmpSplit[8].Split(',');
-				hours[4] = Convert.ToDouble(split13[3]);
-				minute[4] = Convert.ToDouble(split13[4]);
-				labelHours5.Text = split13[3].PadLeft(2, '0');
-				labelMinutes5.Text = split13[4].PadLeft(2, '0');
-				string[] split14 = split13[0].Split('/');
-				string[] split15 = split13[1].Split('/');
-				labelFromMonth5.Text = split14[1];
-				labelFromDay5.Text = split14[0];
-				FromDay[4] = Convert.ToDouble(split14[0]);
-				FromMonth[4] = Convert.ToDouble(split14[1]);
-				labelToDay5.Text = split15[0];
-				labelToMonth5.Text = split15[1];
-				ToDay[4] = Convert.ToDouble(split15[0]);
-				toMonth[4] = Convert.ToDouble(split15[1]);
-				int tmpDays5 = Convert.ToInt32(split13[2]);
+				string[] scheduleFields = tmpSplit[8].Split(',');
+				hours[4] = Convert.ToDouble(scheduleFields[3]);
+				minute[4] = Convert.ToDouble(scheduleFields[4]);
+				labelHours5.Text = scheduleFields[3].PadLeft(2, '0');
+				labelMinutes5.Text = scheduleFields[4].PadLeft(2, '0');
+				string[] fromDate = scheduleFields[0].Split('/');
+				string[] toDate = scheduleFields[1].Split('/');
+				labelFromMonth5.Text = fromDate[1];
+				labelFromDay5.Text = fromDate[0];
+				FromDay[4] = Convert.ToDouble(fromDate[0]);
+				FromMonth[4] = Convert.ToDouble(fromDate[1]);
+				labelToDay5.Text = toDate[0];
+				labelToMonth5.Text = toDate[1];
+				ToDay[4] = Convert.ToDouble(toDate[0]);
+				toMonth[4] = Convert.ToDouble(toDate[1]);
+				int tmpDays5 = Convert.ToInt32(scheduleFields[2]);
 				setDays5((byte)tmpDays5);
 			} else {
 				labelToMonth5.Text = (labelToDay5.Text = (labelFromMonth5.Text = (labelFromDay5.Text = "1")));
