@@ -559,10 +559,9 @@ namespace ControlWindow {
 				labelToMonth1.Text = toDate[1];
 				ToDay[0] = Convert.ToDouble(toDate[0]);
 				toMonth[0] = Convert.ToDouble(toDate[1]);
-				int tmpDays = Convert.ToInt32(scheduleFields[2]);
 				// The cast to byte keeps only the low eight bits of the value, and setDays1 reads
 				// only the low seven.
-				setDays1((byte)tmpDays);
+				setDays1((byte)Convert.ToInt32(scheduleFields[2]));
 			} else {
 				// An empty field resets the timer to 1/1 through 1/1 at 00:00. Its weekday
 				// checkboxes keep whatever they showed before.
@@ -587,8 +586,7 @@ namespace ControlWindow {
 				labelToMonth2.Text = toDate[1];
 				ToDay[1] = Convert.ToDouble(toDate[0]);
 				toMonth[1] = Convert.ToDouble(toDate[1]);
-				int tmpDays2 = Convert.ToInt32(scheduleFields[2]);
-				setDays2((byte)tmpDays2);
+				setDays2((byte)Convert.ToInt32(scheduleFields[2]));
 			} else {
 				labelToMonth2.Text = (labelToDay2.Text = (labelFromMonth2.Text = (labelFromDay2.Text = "1")));
 				toMonth[1] = (ToDay[1] = (FromDay[1] = (FromMonth[1] = 1.0)));
@@ -611,8 +609,7 @@ namespace ControlWindow {
 				labelToMonth3.Text = toDate[1];
 				ToDay[2] = Convert.ToDouble(toDate[0]);
 				toMonth[2] = Convert.ToDouble(toDate[1]);
-				int tmpDays3 = Convert.ToInt32(scheduleFields[2]);
-				setDays3((byte)tmpDays3);
+				setDays3((byte)Convert.ToInt32(scheduleFields[2]));
 			} else {
 				labelToMonth3.Text = (labelToDay3.Text = (labelFromMonth3.Text = (labelFromDay3.Text = "1")));
 				toMonth[2] = (ToDay[2] = (FromDay[2] = (FromMonth[2] = 1.0)));
@@ -635,8 +632,7 @@ namespace ControlWindow {
 				labelToMonth4.Text = toDate[1];
 				ToDay[3] = Convert.ToDouble(toDate[0]);
 				toMonth[3] = Convert.ToDouble(toDate[1]);
-				int tmpDays4 = Convert.ToInt32(scheduleFields[2]);
-				setDays4((byte)tmpDays4);
+				setDays4((byte)Convert.ToInt32(scheduleFields[2]));
 			} else {
 				labelToMonth4.Text = (labelToDay4.Text = (labelFromMonth4.Text = (labelFromDay4.Text = "1")));
 				toMonth[3] = (ToDay[3] = (FromDay[3] = (FromMonth[3] = 1.0)));
@@ -659,8 +655,7 @@ namespace ControlWindow {
 				labelToMonth5.Text = toDate[1];
 				ToDay[4] = Convert.ToDouble(toDate[0]);
 				toMonth[4] = Convert.ToDouble(toDate[1]);
-				int tmpDays5 = Convert.ToInt32(scheduleFields[2]);
-				setDays5((byte)tmpDays5);
+				setDays5((byte)Convert.ToInt32(scheduleFields[2]));
 			} else {
 				labelToMonth5.Text = (labelToDay5.Text = (labelFromMonth5.Text = (labelFromDay5.Text = "1")));
 				toMonth[4] = (ToDay[4] = (FromDay[4] = (FromMonth[4] = 1.0)));
