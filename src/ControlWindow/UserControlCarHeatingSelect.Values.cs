@@ -535,14 +535,14 @@ namespace ControlWindow {
 		}
 
 		/// <summary>
-		/// Loads the five timers from fields 4 to 8 of tmpSplit. Each non-empty field is
+		/// Loads the five timers from fields 4 to 8 of settingFields. Each non-empty field is
 		/// comma-separated: [0] is the from date as day/month, [1] the to date as day/month, [2]
 		/// the weekday bits, [3] the hour and [4] the minute. For example, "5/11,20/3,31,6,30"
 		/// gives day 5 of month 11 to day 20 of month 3, weekday bits 31, at 06:30.
 		/// </summary>
-		private void setRTCData(string[] tmpSplit) {
-			if (tmpSplit[4] != "") {
-				string[] scheduleFields = tmpSplit[4].Split(',');
+		private void setRTCData(string[] settingFields) {
+			if (settingFields[4] != "") {
+				string[] scheduleFields = settingFields[4].Split(',');
 				hours[0] = Convert.ToDouble(scheduleFields[3]);
 				minute[0] = Convert.ToDouble(scheduleFields[4]);
 				// Labels take the raw field text. Hours and minutes are padded to two digits, but
@@ -570,8 +570,8 @@ namespace ControlWindow {
 				minute[0] = (hours[0] = 0.0);
 				labelMinutes1.Text = (labelHours1.Text = "00");
 			}
-			if (tmpSplit[5] != "") {
-				string[] scheduleFields = tmpSplit[5].Split(',');
+			if (settingFields[5] != "") {
+				string[] scheduleFields = settingFields[5].Split(',');
 				hours[1] = Convert.ToDouble(scheduleFields[3]);
 				minute[1] = Convert.ToDouble(scheduleFields[4]);
 				labelHours2.Text = scheduleFields[3].PadLeft(2, '0');
@@ -593,8 +593,8 @@ namespace ControlWindow {
 				minute[1] = (hours[1] = 0.0);
 				labelMinutes2.Text = (labelHours2.Text = "00");
 			}
-			if (tmpSplit[6] != "") {
-				string[] scheduleFields = tmpSplit[6].Split(',');
+			if (settingFields[6] != "") {
+				string[] scheduleFields = settingFields[6].Split(',');
 				hours[2] = Convert.ToDouble(scheduleFields[3]);
 				minute[2] = Convert.ToDouble(scheduleFields[4]);
 				labelHours3.Text = scheduleFields[3].PadLeft(2, '0');
@@ -616,8 +616,8 @@ namespace ControlWindow {
 				minute[2] = (hours[2] = 0.0);
 				labelMinutes3.Text = (labelHours3.Text = "00");
 			}
-			if (tmpSplit[7] != "") {
-				string[] scheduleFields = tmpSplit[7].Split(',');
+			if (settingFields[7] != "") {
+				string[] scheduleFields = settingFields[7].Split(',');
 				hours[3] = Convert.ToDouble(scheduleFields[3]);
 				minute[3] = Convert.ToDouble(scheduleFields[4]);
 				labelHours4.Text = scheduleFields[3].PadLeft(2, '0');
@@ -639,8 +639,8 @@ namespace ControlWindow {
 				minute[3] = (hours[3] = 0.0);
 				labelMinutes4.Text = (labelHours4.Text = "00");
 			}
-			if (tmpSplit[8] != "") {
-				string[] scheduleFields = tmpSplit[8].Split(',');
+			if (settingFields[8] != "") {
+				string[] scheduleFields = settingFields[8].Split(',');
 				hours[4] = Convert.ToDouble(scheduleFields[3]);
 				minute[4] = Convert.ToDouble(scheduleFields[4]);
 				labelHours5.Text = scheduleFields[3].PadLeft(2, '0');

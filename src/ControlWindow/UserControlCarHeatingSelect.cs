@@ -334,19 +334,19 @@ namespace ControlWindow
                 // whatever it showed before.
                 if (!String.IsNullOrEmpty(m_AllFormSettingsForCarHeating))
                 {
-                    string[] strQuestionSplit = m_AllFormSettingsForCarHeating.Split('|');
+                    string[] settingFields = m_AllFormSettingsForCarHeating.Split('|');
                     // The controller's text has nine fields with the setpoints in degrees; the
                     // getter's own text has one more, empty, field and the setpoints in tenths.
                     // With any other count the times and setpoints keep their previous values, but
                     // setRTCData still receives the split fields.
-                    if (strQuestionSplit.Length == 9 || strQuestionSplit.Length == 10)
+                    if (settingFields.Length == 9 || settingFields.Length == 10)
                     {
-                        double setpointScale = strQuestionSplit.Length == 10 ? 10.0 : 1.0;
-                        time1 = Convert.ToDouble(strQuestionSplit[0]);
-                        time2 = Convert.ToDouble(strQuestionSplit[1]);
+                        double setpointScale = settingFields.Length == 10 ? 10.0 : 1.0;
+                        time1 = Convert.ToDouble(settingFields[0]);
+                        time2 = Convert.ToDouble(settingFields[1]);
                         
-                        setpoint1 = Convert.ToDouble(strQuestionSplit[2]) / setpointScale;
-                        setpoint2 = Convert.ToDouble(strQuestionSplit[3]) / setpointScale;
+                        setpoint1 = Convert.ToDouble(settingFields[2]) / setpointScale;
+                        setpoint2 = Convert.ToDouble(settingFields[3]) / setpointScale;
                         // Setpoints are shown with one decimal. The times are shown rounded to a
                         // whole number, so 1.6 is shown as "2".
                         labelSetPoint1.Text = setpoint1.ToString("0.0");
@@ -355,7 +355,7 @@ namespace ControlWindow
                         labelTime2.Text = time2.ToString("0.");
                     }
 
-                    setRTCData(strQuestionSplit);
+                    setRTCData(settingFields);
                 }
             }
         }
