@@ -86,36 +86,36 @@ namespace ControlWindow {
 				case 5:
 					// The day's upper bound comes from the currently selected month, for example
 					// 30 for month 4 and 28 or 29 for month 2.
-					int DIM1 = DaysInMonth((int)FromMonth[0]);
-					if (FromDay[0] + 1.0 <= DIM1) {
+					int fromMonthDays1 = DaysInMonth((int)FromMonth[0]);
+					if (FromDay[0] + 1.0 <= fromMonthDays1) {
 						FromDay[0] = FromDay[0] + 1.0;
 						labelFromDay1.Text = FromDay[0].ToString(".");
 					}
 					break;
 				case 11:
-					int DIM2 = DaysInMonth((int)FromMonth[1]);
-					if (FromDay[1] + 1.0 <= DIM2) {
+					int fromMonthDays2 = DaysInMonth((int)FromMonth[1]);
+					if (FromDay[1] + 1.0 <= fromMonthDays2) {
 						FromDay[1] = FromDay[1] + 1.0;
 						labelFromDay2.Text = FromDay[1].ToString(".");
 					}
 					break;
 				case 17:
-					int DIM3 = DaysInMonth((int)FromMonth[2]);
-					if (FromDay[2] + 1.0 <= DIM3) {
+					int fromMonthDays3 = DaysInMonth((int)FromMonth[2]);
+					if (FromDay[2] + 1.0 <= fromMonthDays3) {
 						FromDay[2] = FromDay[2] + 1.0;
 						labelFromDay3.Text = FromDay[2].ToString(".");
 					}
 					break;
 				case 23:
-					int DIM4 = DaysInMonth((int)FromMonth[3]);
-					if (FromDay[3] + 1.0 <= DIM4) {
+					int fromMonthDays4 = DaysInMonth((int)FromMonth[3]);
+					if (FromDay[3] + 1.0 <= fromMonthDays4) {
 						FromDay[3] = FromDay[3] + 1.0;
 						labelFromDay4.Text = FromDay[3].ToString(".");
 					}
 					break;
 				case 29:
-					int DIM5 = DaysInMonth((int)FromMonth[4]);
-					if (FromDay[4] + 1.0 <= DIM5) {
+					int fromMonthDays5 = DaysInMonth((int)FromMonth[4]);
+					if (FromDay[4] + 1.0 <= fromMonthDays5) {
 						FromDay[4] = FromDay[4] + 1.0;
 						labelFromDay5.Text = FromDay[4].ToString(".");
 					}
@@ -161,36 +161,36 @@ namespace ControlWindow {
 					}
 					break;
 				case 7:
-					int DII1 = DaysInMonth((int)toMonth[0]);
-					if (ToDay[0] + 1.0 <= DII1) {
+					int toMonthDays1 = DaysInMonth((int)toMonth[0]);
+					if (ToDay[0] + 1.0 <= toMonthDays1) {
 						ToDay[0] = ToDay[0] + 1.0;
 						labelToDay1.Text = ToDay[0].ToString(".");
 					}
 					break;
 				case 13:
-					int DII2 = DaysInMonth((int)toMonth[1]);
-					if (ToDay[1] + 1.0 <= DII2) {
+					int toMonthDays2 = DaysInMonth((int)toMonth[1]);
+					if (ToDay[1] + 1.0 <= toMonthDays2) {
 						ToDay[1] = ToDay[1] + 1.0;
 						labelToDay2.Text = ToDay[1].ToString(".");
 					}
 					break;
 				case 19:
-					int DII3 = DaysInMonth((int)toMonth[2]);
-					if (ToDay[2] + 1.0 <= DII3) {
+					int toMonthDays3 = DaysInMonth((int)toMonth[2]);
+					if (ToDay[2] + 1.0 <= toMonthDays3) {
 						ToDay[2] = ToDay[2] + 1.0;
 						labelToDay3.Text = ToDay[2].ToString(".");
 					}
 					break;
 				case 25:
-					int DII4 = DaysInMonth((int)toMonth[3]);
-					if (ToDay[3] + 1.0 <= DII4) {
+					int toMonthDays4 = DaysInMonth((int)toMonth[3]);
+					if (ToDay[3] + 1.0 <= toMonthDays4) {
 						ToDay[3] = ToDay[3] + 1.0;
 						labelToDay4.Text = ToDay[3].ToString(".");
 					}
 					break;
 				case 31:
-					int DII5 = DaysInMonth((int)toMonth[4]);
-					if (ToDay[4] + 1.0 <= DII5) {
+					int toMonthDays5 = DaysInMonth((int)toMonth[4]);
+					if (ToDay[4] + 1.0 <= toMonthDays5) {
 						ToDay[4] = ToDay[4] + 1.0;
 						labelToDay5.Text = ToDay[4].ToString(".");
 					}
@@ -522,8 +522,8 @@ namespace ControlWindow {
 					// already offers day 29.
 					DateTime now = DateTime.Now;
 					int Year = now.Year;
-					int Month2 = now.Month;
-					if (Month2 <= 2) {
+					int currentMonth = now.Month;
+					if (currentMonth <= 2) {
 						if (DateTime.IsLeapYear(Year)) result = 29;
 					} else if (DateTime.IsLeapYear(Year + 1)) result = 29;
 					break;
