@@ -51,7 +51,7 @@ namespace ControlWindow
         /// This handler is wired to ButtonCancel's MouseDown. It shifts ButtonCancel by one pixel,
         /// and ButtonCancel_MouseUp shifts it back, so the two must stay paired.
         /// </summary>
-        private void buttonOK_MouseDown(object sender, MouseEventArgs e)
+        private void ButtonCancel_MouseDown(object sender, MouseEventArgs e)
         {
             ButtonCancel.Top += 1;
             ButtonCancel.Left += 1;
@@ -59,7 +59,7 @@ namespace ControlWindow
         /// <summary>
         /// Gives the one-pixel pressed offset for buttonOK, which buttonOK_MouseUp undoes.
         /// </summary>
-        private void buttonOK_MouseDown_1(object sender, MouseEventArgs e)
+        private void buttonOK_MouseDown(object sender, MouseEventArgs e)
         {
             buttonOK.Top += 1;
             buttonOK.Left += 1;
@@ -120,7 +120,7 @@ namespace ControlWindow
             this.ButtonCancel.Size = new System.Drawing.Size(50, 50);
             this.ButtonCancel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.ButtonCancel.Click += new System.EventHandler(this.ButtonCancel_Click);
-            this.ButtonCancel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonOK_MouseDown);
+            this.ButtonCancel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ButtonCancel_MouseDown);
             this.ButtonCancel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ButtonCancel_MouseUp);
             // 
             // buttonOK
@@ -132,7 +132,7 @@ namespace ControlWindow
             this.buttonOK.Size = new System.Drawing.Size(50, 50);
             this.buttonOK.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
-            this.buttonOK.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonOK_MouseDown_1);
+            this.buttonOK.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonOK_MouseDown);
             this.buttonOK.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonOK_MouseUp);
             // 
             // userControlTimerSelect1
