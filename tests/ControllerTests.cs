@@ -474,7 +474,7 @@ namespace IxtaBex.Tests
             {
                 Ui.Find<NumericUpDown>(f, "set_hour").Value = 4;
                 Ui.Find<NumericUpDown>(f, "set_min").Value = 56;
-                Ui.Click(Ui.Find<Button>(f, "button1"));
+                Ui.Click(Ui.Find<Button>(f, "buttonOK"));
             });
             Ui.Click(time);
             Ui.Check();

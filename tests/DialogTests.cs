@@ -165,7 +165,7 @@ namespace IxtaBex.Tests
                 minutes.Value = 59;
                 hour.UpButton();
                 minutes.UpButton();
-                Ui.Click(Ui.Find<Button>(f, "button1"));
+                Ui.Click(Ui.Find<Button>(f, "buttonOK"));
             });
             int[] sent = TouchPanel.CommonData.CommonDataInfo.Instance.GetNewDateAndTimeForController();
             Assert.Equal("23:59", sent[0] + ":" + sent[1]);

@@ -16,8 +16,8 @@ namespace IxtaBex.TPForm
 		private System.Windows.Forms.DateTimePicker dateTimePicker1;
 		private System.Windows.Forms.NumericUpDown		set_min;
 		private System.Windows.Forms.NumericUpDown		set_hour;
-		private System.Windows.Forms.Button					button1;
-		private System.Windows.Forms.Button					button2;
+		private System.Windows.Forms.Button					buttonOK;
+		private System.Windows.Forms.Button					buttonExit;
 		private System.Windows.Forms.Label					label1;
 		private System.Windows.Forms.Label					label2;
 		private System.Windows.Forms.Label					label3;
@@ -51,7 +51,7 @@ namespace IxtaBex.TPForm
 
 		#region Buttons
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
 			DateTime dt = dateTimePicker1.Value;
 			// The time comes from the two spinners and only the date from the picker, so the
@@ -76,7 +76,7 @@ namespace IxtaBex.TPForm
 			set_min.Value=DateTime.Now.Minute;
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void buttonExit_Click(object sender, System.EventArgs e)
 		{
 			Close ();
 		}
@@ -91,8 +91,8 @@ namespace IxtaBex.TPForm
 			this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
 			this.set_min = new System.Windows.Forms.NumericUpDown();
 			this.set_hour = new System.Windows.Forms.NumericUpDown();
-			this.button1 = new System.Windows.Forms.Button();
-			this.button2 = new System.Windows.Forms.Button();
+			this.buttonOK = new System.Windows.Forms.Button();
+			this.buttonExit = new System.Windows.Forms.Button();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
@@ -121,25 +121,25 @@ namespace IxtaBex.TPForm
 			this.set_hour.Size = new System.Drawing.Size(61, 24);
 			this.set_hour.TabIndex = 2;
 			// 
-			// button1
+			// buttonOK
 			// 
-			this.button1.BackColor = System.Drawing.Color.White;
-			this.button1.Location = new System.Drawing.Point(337, 69);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(84, 38);
-			this.button1.TabIndex = 3;
-			this.button1.Text = "OK";
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.buttonOK.BackColor = System.Drawing.Color.White;
+			this.buttonOK.Location = new System.Drawing.Point(337, 69);
+			this.buttonOK.Name = "buttonOK";
+			this.buttonOK.Size = new System.Drawing.Size(84, 38);
+			this.buttonOK.TabIndex = 3;
+			this.buttonOK.Text = "OK";
+			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 			// 
-			// button2
+			// buttonExit
 			// 
-			this.button2.BackColor = System.Drawing.Color.White;
-			this.button2.Location = new System.Drawing.Point(247, 69);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(84, 38);
-			this.button2.TabIndex = 4;
-			this.button2.Text = "Exit";
-			this.button2.Click += new System.EventHandler(this.button2_Click);
+			this.buttonExit.BackColor = System.Drawing.Color.White;
+			this.buttonExit.Location = new System.Drawing.Point(247, 69);
+			this.buttonExit.Name = "buttonExit";
+			this.buttonExit.Size = new System.Drawing.Size(84, 38);
+			this.buttonExit.TabIndex = 4;
+			this.buttonExit.Text = "Exit";
+			this.buttonExit.Click += new System.EventHandler(this.buttonExit_Click);
 			// 
 			// label1
 			// 
@@ -173,8 +173,8 @@ namespace IxtaBex.TPForm
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
-			this.Controls.Add(this.button2);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.buttonExit);
+			this.Controls.Add(this.buttonOK);
 			this.Controls.Add(this.set_hour);
 			this.Controls.Add(this.set_min);
 			this.Controls.Add(this.dateTimePicker1);
