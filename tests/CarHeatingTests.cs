@@ -100,11 +100,11 @@ namespace IxtaBex.Tests
         public void MonthChange_ResetsTheDayAndTheDayStaysWithinTheMonth()
         {
             UserControlCarHeatingSelect picker = Picker("0|0|0|0|5/3,20/6,31,6,30|||15/1,25/11,1,0,0|");
-            Ui.Press(picker, "buttonUpMinutes");
+            Ui.Press(picker, "buttonUpFromDay");
             Assert.Equal("6/3-20/6", Date(picker, 1));
-            Ui.Press(picker, "buttonUpHours");
+            Ui.Press(picker, "buttonUpFromMonth");
             Assert.Equal("1/4-20/6", Date(picker, 1));
-            Ui.Press(picker, "buttonUpMinutes", 40);
+            Ui.Press(picker, "buttonUpFromDay", 40);
             Ui.Press(picker, "buttonUpToDay", 40);
             Assert.Equal("30/4-30/6", Date(picker, 1));
             Ui.Press(picker, "buttonDownToMonth");

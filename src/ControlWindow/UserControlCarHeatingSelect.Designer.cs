@@ -12,8 +12,8 @@ namespace ControlWindow
         setpoint2 = 1,
         time1 = 2,
         time2 = 3,
-        buttonUpHours = 4,
-        buttonUpMinutes = 5,
+        buttonUpFromMonth = 4,
+        buttonUpFromDay = 5,
         buttonUPToMonth = 6,
         buttonDownToDay = 7
     }
@@ -61,13 +61,13 @@ namespace ControlWindow
             this.label3 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.buttonUpHours = new System.Windows.Forms.PictureBox();
-            this.buttonDownHours = new System.Windows.Forms.PictureBox();
+            this.buttonUpFromMonth = new System.Windows.Forms.PictureBox();
+            this.buttonDownFromMonth = new System.Windows.Forms.PictureBox();
             this.labelFromMonth1 = new System.Windows.Forms.Label();
             this.panel8 = new System.Windows.Forms.Panel();
             this.label12 = new System.Windows.Forms.Label();
-            this.buttonUpMinutes = new System.Windows.Forms.PictureBox();
-            this.buttonDownMinutes = new System.Windows.Forms.PictureBox();
+            this.buttonUpFromDay = new System.Windows.Forms.PictureBox();
+            this.buttonDownFromDay = new System.Windows.Forms.PictureBox();
             this.labelFromDay1 = new System.Windows.Forms.Label();
             this.panel7 = new System.Windows.Forms.Panel();
             this.label13 = new System.Windows.Forms.Label();
@@ -370,13 +370,13 @@ namespace ControlWindow
             this.tabPage2.Controls.Add(this.label3);
             this.tabPage2.Controls.Add(this.label5);
             this.tabPage2.Controls.Add(this.label7);
-            this.tabPage2.Controls.Add(this.buttonUpHours);
-            this.tabPage2.Controls.Add(this.buttonDownHours);
+            this.tabPage2.Controls.Add(this.buttonUpFromMonth);
+            this.tabPage2.Controls.Add(this.buttonDownFromMonth);
             this.tabPage2.Controls.Add(this.labelFromMonth1);
             this.tabPage2.Controls.Add(this.panel8);
             this.tabPage2.Controls.Add(this.label12);
-            this.tabPage2.Controls.Add(this.buttonUpMinutes);
-            this.tabPage2.Controls.Add(this.buttonDownMinutes);
+            this.tabPage2.Controls.Add(this.buttonUpFromDay);
+            this.tabPage2.Controls.Add(this.buttonDownFromDay);
             this.tabPage2.Controls.Add(this.labelFromDay1);
             this.tabPage2.Controls.Add(this.panel7);
             this.tabPage2.Controls.Add(this.label13);
@@ -902,29 +902,29 @@ namespace ControlWindow
             this.label7.Size = new System.Drawing.Size(49, 20);
             this.label7.Text = "Month";
             // 
-            // buttonUpHours
+            // buttonUpFromMonth
             // 
-            this.buttonUpHours.BackColor = System.Drawing.Color.Transparent;
-            this.buttonUpHours.Image = IxtaBex.Properties.Resources.ArrowUp96dpi;
-            this.buttonUpHours.Location = new System.Drawing.Point(110, 24);
-            this.buttonUpHours.Name = "buttonUpHours";
-            this.buttonUpHours.Size = new System.Drawing.Size(40, 37);
-            this.buttonUpHours.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            this.buttonUpHours.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonUpHours_MouseDown_1);
-            this.buttonUpHours.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonUpHours_MouseDown);
-            this.buttonUpHours.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonUpHours_MouseUp_1);
-            this.buttonUpHours.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonUpHours_MouseUp);
+            this.buttonUpFromMonth.BackColor = System.Drawing.Color.Transparent;
+            this.buttonUpFromMonth.Image = IxtaBex.Properties.Resources.ArrowUp96dpi;
+            this.buttonUpFromMonth.Location = new System.Drawing.Point(110, 24);
+            this.buttonUpFromMonth.Name = "buttonUpFromMonth";
+            this.buttonUpFromMonth.Size = new System.Drawing.Size(40, 37);
+            this.buttonUpFromMonth.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.buttonUpFromMonth.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonUpFromMonth_MouseDown_1);
+            this.buttonUpFromMonth.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonUpFromMonth_MouseDown);
+            this.buttonUpFromMonth.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonUpFromMonth_MouseUp_1);
+            this.buttonUpFromMonth.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonUpFromMonth_MouseUp);
             // 
-            // buttonDownHours
+            // buttonDownFromMonth
             // 
-            this.buttonDownHours.BackColor = System.Drawing.Color.Transparent;
-            this.buttonDownHours.Image = IxtaBex.Properties.Resources.ArrowDown96dpi;
-            this.buttonDownHours.Location = new System.Drawing.Point(110, 68);
-            this.buttonDownHours.Name = "buttonDownHours";
-            this.buttonDownHours.Size = new System.Drawing.Size(40, 37);
-            this.buttonDownHours.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            this.buttonDownHours.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonDownHours_MouseDown);
-            this.buttonDownHours.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonDownHours_MouseUp);
+            this.buttonDownFromMonth.BackColor = System.Drawing.Color.Transparent;
+            this.buttonDownFromMonth.Image = IxtaBex.Properties.Resources.ArrowDown96dpi;
+            this.buttonDownFromMonth.Location = new System.Drawing.Point(110, 68);
+            this.buttonDownFromMonth.Name = "buttonDownFromMonth";
+            this.buttonDownFromMonth.Size = new System.Drawing.Size(40, 37);
+            this.buttonDownFromMonth.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.buttonDownFromMonth.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonDownFromMonth_MouseDown);
+            this.buttonDownFromMonth.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonDownFromMonth_MouseUp);
             // 
             // labelFromMonth1
             // 
@@ -951,31 +951,31 @@ namespace ControlWindow
             this.label12.Size = new System.Drawing.Size(49, 20);
             this.label12.Text = "Day";
             // 
-            // buttonUpMinutes
+            // buttonUpFromDay
             // 
-            this.buttonUpMinutes.BackColor = System.Drawing.Color.Transparent;
-            this.buttonUpMinutes.Image = IxtaBex.Properties.Resources.ArrowUp96dpi;
-            this.buttonUpMinutes.Location = new System.Drawing.Point(5, 24);
-            this.buttonUpMinutes.Name = "buttonUpMinutes";
-            this.buttonUpMinutes.Size = new System.Drawing.Size(40, 37);
-            this.buttonUpMinutes.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            this.buttonUpMinutes.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonUpMinutes_MouseDown_1);
-            this.buttonUpMinutes.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonUpMinutes_MouseDown);
-            this.buttonUpMinutes.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonUpMinutes_MouseUp_1);
-            this.buttonUpMinutes.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonUpMinutes_MouseUp);
+            this.buttonUpFromDay.BackColor = System.Drawing.Color.Transparent;
+            this.buttonUpFromDay.Image = IxtaBex.Properties.Resources.ArrowUp96dpi;
+            this.buttonUpFromDay.Location = new System.Drawing.Point(5, 24);
+            this.buttonUpFromDay.Name = "buttonUpFromDay";
+            this.buttonUpFromDay.Size = new System.Drawing.Size(40, 37);
+            this.buttonUpFromDay.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.buttonUpFromDay.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonUpFromDay_MouseDown_1);
+            this.buttonUpFromDay.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonUpFromDay_MouseDown);
+            this.buttonUpFromDay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonUpFromDay_MouseUp_1);
+            this.buttonUpFromDay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonUpFromDay_MouseUp);
             // 
-            // buttonDownMinutes
+            // buttonDownFromDay
             // 
-            this.buttonDownMinutes.BackColor = System.Drawing.Color.Transparent;
-            this.buttonDownMinutes.Image = IxtaBex.Properties.Resources.ArrowDown96dpi;
-            this.buttonDownMinutes.Location = new System.Drawing.Point(5, 68);
-            this.buttonDownMinutes.Name = "buttonDownMinutes";
-            this.buttonDownMinutes.Size = new System.Drawing.Size(40, 37);
-            this.buttonDownMinutes.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            this.buttonDownMinutes.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonDownMinutes_MouseDown_1);
-            this.buttonDownMinutes.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonDownMinutes_MouseDown);
-            this.buttonDownMinutes.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonDownMinutes_MouseUp_1);
-            this.buttonDownMinutes.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonDownMinutes_MouseUp);
+            this.buttonDownFromDay.BackColor = System.Drawing.Color.Transparent;
+            this.buttonDownFromDay.Image = IxtaBex.Properties.Resources.ArrowDown96dpi;
+            this.buttonDownFromDay.Location = new System.Drawing.Point(5, 68);
+            this.buttonDownFromDay.Name = "buttonDownFromDay";
+            this.buttonDownFromDay.Size = new System.Drawing.Size(40, 37);
+            this.buttonDownFromDay.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.buttonDownFromDay.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonDownFromDay_MouseDown_1);
+            this.buttonDownFromDay.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonDownFromDay_MouseDown);
+            this.buttonDownFromDay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonDownFromDay_MouseUp_1);
+            this.buttonDownFromDay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonDownFromDay_MouseUp);
             // 
             // labelFromDay1
             // 

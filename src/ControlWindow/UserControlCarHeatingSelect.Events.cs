@@ -101,25 +101,25 @@ namespace ControlWindow
         {}
 
 
-        private void buttonDownMinutes_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonDownFromDay_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {}
 
-        private void buttonDownMinutes_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonDownFromDay_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {}
 
-        private void buttonUpMinutes_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonUpFromDay_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {}
 
-        private void buttonUpMinutes_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonUpFromDay_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {}
 
         private void SetOKButton(object sender, System.EventArgs e)
         { }
 
-        private void buttonUpHours_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonUpFromMonth_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {}
 
-        private void buttonUpHours_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonUpFromMonth_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {}
 
 
@@ -248,59 +248,59 @@ namespace ControlWindow
         }
 
         /// <summary>
-        /// Pairs with buttonUpHours_MouseDown_1.
+        /// Pairs with buttonUpFromMonth_MouseDown_1.
         /// </summary>
-        private void buttonUpHours_MouseUp_1(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonUpFromMonth_MouseUp_1(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             timer1.Enabled                  = false;
             AutoInc                         = false;
             AutoDec                         = false;
             AutoIncStep                     = 0;
             continuousAction                = -1;
-            this.buttonUpHours.Top          -= 1;
-			this.buttonUpHours.Left         -= 1;
+            this.buttonUpFromMonth.Top          -= 1;
+			this.buttonUpFromMonth.Left         -= 1;
         }
 
         /// <summary>
-        /// Pairs with buttonDownHours_MouseDown.
+        /// Pairs with buttonDownFromMonth_MouseDown.
         /// </summary>
-        private void buttonDownHours_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonDownFromMonth_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {            
             timer1.Enabled                  = false;
             AutoInc                         = false;
             AutoDec                         = false;
             AutoIncStep                     = 0;
             continuousAction                = -1;
-            this.buttonDownHours.Top        -= 1;
-			this.buttonDownHours.Left       -= 1;
+            this.buttonDownFromMonth.Top        -= 1;
+			this.buttonDownFromMonth.Left       -= 1;
         }
 
         /// <summary>
-        /// Pairs with buttonUpMinutes_MouseDown_1.
+        /// Pairs with buttonUpFromDay_MouseDown_1.
         /// </summary>
-        private void buttonUpMinutes_MouseUp_1(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonUpFromDay_MouseUp_1(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             timer1.Enabled                  = false;
             AutoInc                         = false;
             AutoDec                         = false;
             AutoIncStep                     = 0;
             continuousAction                = -1;
-            this.buttonUpMinutes.Top        -= 1;
-			this.buttonUpMinutes.Left       -= 1;
+            this.buttonUpFromDay.Top        -= 1;
+			this.buttonUpFromDay.Left       -= 1;
         }
 
         /// <summary>
-        /// Pairs with buttonDownMinutes_MouseDown_1.
+        /// Pairs with buttonDownFromDay_MouseDown_1.
         /// </summary>
-        private void buttonDownMinutes_MouseUp_1(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonDownFromDay_MouseUp_1(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             timer1.Enabled                  = false;
             AutoInc                         = false;
             AutoDec                         = false;
             AutoIncStep                     = 0;
             continuousAction                = -1;
-            this.buttonDownMinutes.Top      -= 1;
-			this.buttonDownMinutes.Left     -= 1;
+            this.buttonDownFromDay.Top      -= 1;
+			this.buttonDownFromDay.Left     -= 1;
         }
 
         /// <summary>
@@ -1293,64 +1293,64 @@ namespace ControlWindow
         }
 
         /// <summary>
-        /// Press for hours up. buttonUpHours_MouseUp_1 undoes it.
+        /// Press for the from-month up. buttonUpFromMonth_MouseUp_1 undoes it.
         /// </summary>
-        private void buttonUpHours_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonUpFromMonth_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            IncreaseValue((byte)setpointsAreSelected.buttonUpHours);
+            IncreaseValue((byte)setpointsAreSelected.buttonUpFromMonth);
             timer1.Interval                             = 500;
             timer1.Enabled                              = true;
             AutoInc                                     = true;
             AutoIncStep                                 = 0;
-            continuousAction                                    = (byte)setpointsAreSelected.buttonUpHours;
-            this.buttonUpHours.Top                      += 1;
-			this.buttonUpHours.Left                     += 1;
+            continuousAction                                    = (byte)setpointsAreSelected.buttonUpFromMonth;
+            this.buttonUpFromMonth.Top                      += 1;
+			this.buttonUpFromMonth.Left                     += 1;
         }
 
         /// <summary>
-        /// The up and down hour buttons both pass buttonUpHours. The enum member picks which value
+        /// The up and down from-month buttons both pass buttonUpFromMonth. The enum member picks which value
         /// changes, and the Increase or Decrease call picks the direction.
         /// </summary>
-        private void buttonDownHours_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonDownFromMonth_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            DecreaseValue((byte)setpointsAreSelected.buttonUpHours);
+            DecreaseValue((byte)setpointsAreSelected.buttonUpFromMonth);
             timer1.Interval                             = 500;
             timer1.Enabled                              = true;
             AutoDec                                     = true;
             AutoIncStep                                 = 0;
-            continuousAction                                    = (byte)setpointsAreSelected.buttonUpHours;
-            this.buttonDownHours.Top                    += 1;
-			this.buttonDownHours.Left                   += 1;
+            continuousAction                                    = (byte)setpointsAreSelected.buttonUpFromMonth;
+            this.buttonDownFromMonth.Top                    += 1;
+			this.buttonDownFromMonth.Left                   += 1;
         }
 
         /// <summary>
-        /// Press for minutes up. buttonUpMinutes_MouseUp_1 undoes it.
+        /// Press for the from-day up. buttonUpFromDay_MouseUp_1 undoes it.
         /// </summary>
-        private void buttonUpMinutes_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonUpFromDay_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            IncreaseValue((byte)setpointsAreSelected.buttonUpMinutes);
+            IncreaseValue((byte)setpointsAreSelected.buttonUpFromDay);
             timer1.Interval                             = 500;
             timer1.Enabled                              = true;
             AutoInc                                     = true;
             AutoIncStep                                 = 0;
-            continuousAction                                    = (byte)setpointsAreSelected.buttonUpMinutes;
-            this.buttonUpMinutes.Top                    += 1;
-			this.buttonUpMinutes.Left                   += 1;
+            continuousAction                                    = (byte)setpointsAreSelected.buttonUpFromDay;
+            this.buttonUpFromDay.Top                    += 1;
+			this.buttonUpFromDay.Left                   += 1;
         }
 
         /// <summary>
-        /// Like the hours, both minute buttons share the buttonUpMinutes member.
+        /// Like the from-month ones, both from-day buttons share the buttonUpFromDay member.
         /// </summary>
-        private void buttonDownMinutes_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonDownFromDay_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            DecreaseValue((byte)setpointsAreSelected.buttonUpMinutes);
+            DecreaseValue((byte)setpointsAreSelected.buttonUpFromDay);
             timer1.Interval                             = 500;
             timer1.Enabled                              = true;
             AutoDec                                     = true;
             AutoIncStep                                 = 0;
-            continuousAction                                    = (byte)setpointsAreSelected.buttonUpMinutes;
-            this.buttonDownMinutes.Top                  += 1;
-			this.buttonDownMinutes.Left                 += 1;
+            continuousAction                                    = (byte)setpointsAreSelected.buttonUpFromDay;
+            this.buttonDownFromDay.Top                  += 1;
+			this.buttonDownFromDay.Left                 += 1;
         }
 
         /// <summary>

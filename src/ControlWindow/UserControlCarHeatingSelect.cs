@@ -255,10 +255,10 @@ namespace ControlWindow
         private PictureBox buttonUpTime1;
         private PictureBox buttonDownTime2;
         private PictureBox buttonUpTime2;
-        private PictureBox buttonDownMinutes;
-        private PictureBox buttonUpMinutes;
-        private PictureBox buttonDownHours;
-        private PictureBox buttonUpHours;
+        private PictureBox buttonDownFromDay;
+        private PictureBox buttonUpFromDay;
+        private PictureBox buttonDownFromMonth;
+        private PictureBox buttonUpFromMonth;
         private PictureBox button7;
         private PictureBox button8;
         private PictureBox button9;
