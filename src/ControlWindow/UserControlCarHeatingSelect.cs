@@ -373,7 +373,7 @@ namespace ControlWindow
             string retVal_RTC3Setting = "";
             string retVal_RTC4Setting = "";
             string retVal_RTC5Setting = "";
-            int totalCommaNumber = 0;
+            int unusedScheduleCount = 0;
 
             // The two times come first, then both setpoints in tenths rounded to a whole number. A
             // setpoint of 21.5 is written as "215". These four fields are always present, joined
@@ -392,7 +392,7 @@ namespace ControlWindow
             else
             {
                 retVal_RTC1Setting = "";
-                totalCommaNumber++;
+                unusedScheduleCount++;
             }
 
             if (getDays1() != "0")
@@ -402,7 +402,7 @@ namespace ControlWindow
             else
             {
                 retVal_RTC2Setting = "";
-                totalCommaNumber++;
+                unusedScheduleCount++;
             }
 
             if (getDays2() != "0")
@@ -412,7 +412,7 @@ namespace ControlWindow
             else
             {
                 retVal_RTC3Setting = "";
-                totalCommaNumber++;
+                unusedScheduleCount++;
             }
 
             if (getDays3() != "0")
@@ -422,7 +422,7 @@ namespace ControlWindow
             else
             {
                 retVal_RTC4Setting = "";
-                totalCommaNumber++;
+                unusedScheduleCount++;
             }
 
             if (getDays4() != "0")
@@ -432,7 +432,7 @@ namespace ControlWindow
             else
             {
                 retVal_RTC5Setting = "";
-                totalCommaNumber++;
+                unusedScheduleCount++;
             }
 
             // Used schedules are packed first, in order, and the empty fields for unused ones go
@@ -469,7 +469,7 @@ namespace ControlWindow
             // Each unused schedule adds one empty field here, after all the used ones. The result
             // always holds nine separators and ends with one, whatever mix of schedules is used.
             // With no schedule used it is the four numbers followed by six pipes.
-            for (int i = 0; i < totalCommaNumber; i++)
+            for (int i = 0; i < unusedScheduleCount; i++)
             {
                 retVal_AllFormSettingsForRoom += "|";
             }
