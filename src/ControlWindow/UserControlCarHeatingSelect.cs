@@ -366,7 +366,7 @@ namespace ControlWindow
         /// </summary>
         private string getStringOfAllData()
         {
-            string retVal_AllFormSettingsForRoom = "";
+            string retVal_AllFormSettingsForCarHeating = "";
             string retVal_ExtraFunctionParam = "";
             string retVal_RTC1Setting = "";
             string retVal_RTC2Setting = "";
@@ -439,31 +439,31 @@ namespace ControlWindow
             // after them. So a schedule's position in the string depends on how many earlier
             // schedules are unused. For example, with schedule 1 unused and schedule 2 used,
             // schedule 2's text fills the first schedule field.
-            retVal_AllFormSettingsForRoom = retVal_ExtraFunctionParam + "|";
+            retVal_AllFormSettingsForCarHeating = retVal_ExtraFunctionParam + "|";
 
             if (retVal_RTC1Setting != "")
             {
-                retVal_AllFormSettingsForRoom = retVal_AllFormSettingsForRoom + retVal_RTC1Setting + "|";
+                retVal_AllFormSettingsForCarHeating = retVal_AllFormSettingsForCarHeating + retVal_RTC1Setting + "|";
             }
             
             if (retVal_RTC2Setting != "")
             {
-                retVal_AllFormSettingsForRoom = retVal_AllFormSettingsForRoom + retVal_RTC2Setting + "|";
+                retVal_AllFormSettingsForCarHeating = retVal_AllFormSettingsForCarHeating + retVal_RTC2Setting + "|";
             }
             
             if (retVal_RTC3Setting != "")
             {
-                retVal_AllFormSettingsForRoom = retVal_AllFormSettingsForRoom + retVal_RTC3Setting + "|";
+                retVal_AllFormSettingsForCarHeating = retVal_AllFormSettingsForCarHeating + retVal_RTC3Setting + "|";
             }
 
             if (retVal_RTC4Setting != "")
             {
-                retVal_AllFormSettingsForRoom = retVal_AllFormSettingsForRoom + retVal_RTC4Setting + "|";
+                retVal_AllFormSettingsForCarHeating = retVal_AllFormSettingsForCarHeating + retVal_RTC4Setting + "|";
             }
             
             if (retVal_RTC5Setting != "")
             {
-                retVal_AllFormSettingsForRoom = retVal_AllFormSettingsForRoom + retVal_RTC5Setting + "|";
+                retVal_AllFormSettingsForCarHeating = retVal_AllFormSettingsForCarHeating + retVal_RTC5Setting + "|";
             }
 
             // Each unused schedule adds one empty field here, after all the used ones. The result
@@ -471,10 +471,10 @@ namespace ControlWindow
             // With no schedule used it is the four numbers followed by six pipes.
             for (int i = 0; i < unusedScheduleCount; i++)
             {
-                retVal_AllFormSettingsForRoom += "|";
+                retVal_AllFormSettingsForCarHeating += "|";
             }
 
-            return retVal_AllFormSettingsForRoom;
+            return retVal_AllFormSettingsForCarHeating;
         }
 
         public DaysCarStatusChangedArgs m_TestArgs = new DaysCarStatusChangedArgs();
